@@ -1,4 +1,4 @@
-namespace CapaLogica_PELLEREN
+namespace CapaEntidades_PELLEREN
 {
     /// <summary>
     /// Numeric codes shared by the access-terminal layer. Every value is a fixed code rather than
@@ -767,6 +767,21 @@ namespace CapaLogica_PELLEREN
             LEN_PARAM_FLASH_16 = 129,
             CFG_TICKET_CAPTION = 0,
         }
+
+        /// <summary>
+        /// Log level handed to itk_init. Only the member that Ejemplo uses is listed.
+        /// </summary>
+        public enum LogLevelEnum : uint {
+            ITK_LOG_PACKET
+        };
+
+        /// <summary>
+        /// Packet protocol handed to itk_open. Only the member that Ejemplo uses is listed.
+        /// </summary>
+        public enum ConnectionType : sbyte {
+            ITK_COMM_EASY
+        };
+
 
     }
 }

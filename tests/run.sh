@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test under Mono. Ends with "N passed, N failed".
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build CleverControl.sln -nologo -v q
+out=$(mktemp)
+set +e
+mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    tests/bin/Debug/net48/CleverControl.Tests.dll -noshadow "$@" | tee "$out"
+set -e
+total=$(grep -oP 'Total: \K[0-9]+' "$out" | tail -1)
+failed=$(grep -oP 'Failed: \K[0-9]+' "$out" | tail -1)
+errors=$(grep -oP 'Errors: \K[0-9]+' "$out" | tail -1)
+skipped=$(grep -oP 'Skipped: \K[0-9]+' "$out" | tail -1)
+rm -f "$out"
+: "${total:=0}" "${failed:=0}" "${errors:=0}" "${skipped:=0}"
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+[ "$total" -gt 0 ] && [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ]
