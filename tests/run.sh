@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build CleverControl.sln -nologo -v q
+bash stubs/servidor/iniciar.sh
 out=$(mktemp)
 set +e
 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \

@@ -1,5 +1,5 @@
 using CapaEntidades_PELLEREN;
-using CapaEntidades_PELLEREN.Estructuras;
+using static CapaEntidades_PELLEREN.Estructuras;
 using System;
 using System.Globalization;
 using System.Net.NetworkInformation;

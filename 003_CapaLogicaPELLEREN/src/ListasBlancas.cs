@@ -17,7 +17,7 @@ namespace CapaLogica_PELLEREN
         {
             return ObjDatosLB.TraerListaBlancaDesdeArch(pArchivo);
         }
-        public List<CapaEntidades_PELLEREN.ListasBlancas> TraerListasBlancasPOST(ConfiguracionesApp pObjConfigApp)
+        public List<CapaEntidades_PELLEREN.ListasBlancas> TraerListasBlancasPOST(CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp)
         {
             return ObjDatosLB.TraerListasBlancasPOST(pObjConfigApp);
         }
@@ -25,7 +25,7 @@ namespace CapaLogica_PELLEREN
         /// <summary>
         /// This overload also passes pId_Accesos to the data layer.
         /// </summary>
-        public List<CapaEntidades_PELLEREN.ListasBlancas> TraerListasBlancasPOST(ConfiguracionesApp pObjConfigApp, string pId_Accesos)
+        public List<CapaEntidades_PELLEREN.ListasBlancas> TraerListasBlancasPOST(CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp, string pId_Accesos)
         {
             return ObjDatosLB.TraerListasBlancasPOST(pObjConfigApp, pId_Accesos);
         }
