@@ -14,7 +14,7 @@ namespace CleverControlManual
     {
         //String acceso a el archivo de configuración del Programa
         Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-        ConfiguracionesApp ObjEntidadConfigApp = new ConfiguracionesApp();
+        CapaEntidades_PELLEREN.ConfiguracionesApp ObjEntidadConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
         public frmConfigLectores()
         {
             InitializeComponent();

@@ -12,8 +12,8 @@ namespace CleverControlManual
     public partial class frmControlAccesoGF : Form
     {
         private bool Flag_FormLimpio;
-        private ConfiguracionesApp ObjConfigApp = new ConfiguracionesApp();
-        private Clientes ObjLogicaClientes = new Clientes();
+        private CapaEntidades_PELLEREN.ConfiguracionesApp ObjConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
+        private CapaLogica_PELLEREN.Clientes ObjLogicaClientes = new CapaLogica_PELLEREN.Clientes();
         private JallaNor ObjLogicaSCA = new JallaNor();
         private Controlador ObjEntidadControlador = new Controlador();
         private LectorDNI ObjLectorDNI = new LectorDNI();
@@ -23,7 +23,7 @@ namespace CleverControlManual
         /// The controller and configuration passed in replace the field initial values.
         /// Id_Controlador is sent with every access request.
         /// </summary>
-        public frmControlAccesoGF(Controlador pObjEntidadControlador, ConfiguracionesApp pObjConfigApp)
+        public frmControlAccesoGF(Controlador pObjEntidadControlador, CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp)
         {
             ObjEntidadControlador = pObjEntidadControlador;
             ObjConfigApp = pObjConfigApp;
@@ -160,7 +160,7 @@ namespace CleverControlManual
 
         private void buscarGrupoFamiliar(long pDoc_Nro)
         {
-            List<Clientes> vLista = new List<Clientes>();
+            List<CapaEntidades_PELLEREN.Clientes> vLista = new List<CapaEntidades_PELLEREN.Clientes>();
             try
             {
                 // BuscarClientes takes surname, member number and document. Only the document is
@@ -176,7 +176,7 @@ namespace CleverControlManual
 
         private void buscarGrupoFamiliar_x_Razon_Social(string pRazon_Social)
         {
-            List<Clientes> vLista = new List<Clientes>();
+            List<CapaEntidades_PELLEREN.Clientes> vLista = new List<CapaEntidades_PELLEREN.Clientes>();
             try
             {
                 // Only the surname criterion is filled.
@@ -191,7 +191,7 @@ namespace CleverControlManual
 
         private void buscarGrupoFamiliar_x_Id_Cliente_Externo(string pId_Cliente_Externo)
         {
-            List<Clientes> vLista = new List<Clientes>();
+            List<CapaEntidades_PELLEREN.Clientes> vLista = new List<CapaEntidades_PELLEREN.Clientes>();
             try
             {
                 // Only the member number criterion is filled.
@@ -204,9 +204,9 @@ namespace CleverControlManual
             }
         }
 
-        private void mostrarGrupoFamiliar(List<Clientes> pListaClientes)
+        private void mostrarGrupoFamiliar(List<CapaEntidades_PELLEREN.Clientes> pListaClientes)
         {
-            List<Clientes> vListaGrupoFamiliar = new List<Clientes>();
+            List<CapaEntidades_PELLEREN.Clientes> vListaGrupoFamiliar = new List<CapaEntidades_PELLEREN.Clientes>();
             try
             {
                 // No match shows a message and adds no rows. With several matches the chooser
@@ -229,7 +229,7 @@ namespace CleverControlManual
                         }
                         break;
                 }
-                foreach (Clientes vJugador in vListaGrupoFamiliar)
+                foreach (CapaEntidades_PELLEREN.Clientes vJugador in vListaGrupoFamiliar)
                 {
                     DataGridViewRow row = new DataGridViewRow();
                     row.CreateCells(this.dgvIntegrantesGF);

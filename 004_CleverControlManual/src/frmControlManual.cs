@@ -15,7 +15,7 @@ namespace CleverControlManual
 	{
 
 		Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-		ConfiguracionesApp ObjEntidadConfigApp = new ConfiguracionesApp();
+		CapaEntidades_PELLEREN.ConfiguracionesApp ObjEntidadConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
 
 		RespuestaJallaNor ObjEntidadRtaJallaNor = new RespuestaJallaNor();
 		Controlador ObjEntidadControlador = new Controlador();
@@ -53,7 +53,7 @@ namespace CleverControlManual
 		private static SerialPort PuertoSerial = new System.IO.Ports.SerialPort();
 		private delegate void mostrarRespuestasCallback(string pRespuestaLector);
 		private static LectorCredenciales ObjLogicaLectCred = new LectorCredenciales();
-		LectorCredencialesM302 ObjLogicaLectorM302 = new LectorCredencialesM302();
+		CapaLogica_PELLEREN.LectorCredencialesM302 ObjLogicaLectorM302 = new CapaLogica_PELLEREN.LectorCredencialesM302();
 		Hexadecimal ObjLogicaHexa = new Hexadecimal();
 
 

@@ -22,11 +22,11 @@ namespace CleverControlManual
         private LectorDNI ObjLogicaLectorDNI = new LectorDNI();
         private bool FlagPermitePasoManualPorIngresoForzado = false;
         bool Flag_FormLimpio;
-        ConfiguracionesApp ObjConfigApp = new ConfiguracionesApp();
+        CapaEntidades_PELLEREN.ConfiguracionesApp ObjConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
         int importado = 0;
         
         
-        public frmPermitirAccesoMultiple(int pId_Controlador, int pId_Usuario, ConfiguracionesApp pObjConfigApp, bool pFlagPermitePasoManualPorIngresoForzado)
+        public frmPermitirAccesoMultiple(int pId_Controlador, int pId_Usuario, CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp, bool pFlagPermitePasoManualPorIngresoForzado)
         {
             this.Id_Controlador = pId_Controlador;
             this.Id_Usuario_Sistema = pId_Usuario;

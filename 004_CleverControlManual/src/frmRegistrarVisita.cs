@@ -37,8 +37,8 @@ namespace CleverControlManual
         List<CapaEntidades_PELLEREN.Clientes_Tipos> ObjEntidadesClientes_Tipos = new List<CapaEntidades_PELLEREN.Clientes_Tipos>();
         bool FlagPermitePasoManualPorIngresoForzado = false;
         MemoryStream FotoMemoryStream;
-        ConfiguracionesApp ObjConfigApp = new ConfiguracionesApp();
-        ImpTermica_Lenguaje_ESCPOS ObjLogicaLeng_ESCPOS = new ImpTermica_Lenguaje_ESCPOS();
+        CapaEntidades_PELLEREN.ConfiguracionesApp ObjConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
+        CapaLogica_PELLEREN.ImpTermica_Lenguaje_ESCPOS ObjLogicaLeng_ESCPOS = new CapaLogica_PELLEREN.ImpTermica_Lenguaje_ESCPOS();
         bool FlagTomarFotoVisita = false;
         bool ExisteDispositivo = false; //permitiria ser utilizado en un momento que quisiera verificar si existe fuente de video en curso
         private VideoCaptureDevice FuenteDeVideo = null;
@@ -51,7 +51,7 @@ namespace CleverControlManual
             InitializeComponent();
         }
 
-        public frmRegistrarVisita( int pId_Controlador, ConfiguracionesApp pObjConfigApp, string pDatoLeido, bool pFlagPermitePasoManualPorIngresoForzado)
+        public frmRegistrarVisita( int pId_Controlador, CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp, string pDatoLeido, bool pFlagPermitePasoManualPorIngresoForzado)
         {
             Id_Controlador = pId_Controlador;
             Id_Usuario_Alta = pObjConfigApp.Id_Usuario;
