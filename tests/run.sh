@@ -4,6 +4,12 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build CleverControl.sln -nologo -v q
 bash stubs/servidor/iniciar.sh
+# The programs' windows need an X display: a private Xvfb when none is set.
+if [ -z "${DISPLAY:-}" ]; then
+    Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    export DISPLAY=:97
+    sleep 1
+fi
 out=$(mktemp)
 set +e
 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Diagnostics;
 using System.Configuration;
+using CapaLogica_PELLEREN;
 namespace CleverLectorCredencialesSerialIntelektron
 {
     public partial class frmLecturaLectorSerialIntelektron : Form
