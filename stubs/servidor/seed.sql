@@ -40,7 +40,7 @@ VALUES (1, 'WGD0', 'TECLADO', 'D10', '1', 'GENERICO', 'Lector de escritorio'),
 INSERT INTO cd_motivos VALUES (1, 'Invitado de socio', 1), (2, 'Proveedor', 1), (3, 'Autorizado por comisión', 1),
     (4, 'Uso interno', 0);
 
-INSERT INTO empresas_unid_negocios VALUES ('1', 'CLUB DE PRUEBA - Av. Siempreviva 742');
+INSERT INTO empresas_unid_negocios VALUES ('1', 'CLUB DE PRUEBA - Av. Siempreviva 742'), ('', 'CLUB DE PRUEBA');
 
 INSERT INTO xparametros VALUES ('SCA_Tiempo_Mensaje', '5'), ('Nombre_Club', 'CLUB DE PRUEBA');
 
