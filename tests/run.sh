@@ -4,6 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build CleverControl.sln -nologo -v q
 bash stubs/servidor/iniciar.sh
+bash stubs/serie/iniciar-m302.sh
 # The programs' windows need an X display: a private Xvfb when none is set.
 if [ -z "${DISPLAY:-}" ]; then
     Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
@@ -12,7 +13,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 out=$(mktemp)
 set +e
-mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+LD_PRELOAD=/tmp/clever_pty_ioctl.so mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/bin/Debug/net48/CleverControl.Tests.dll -noshadow "$@" | tee "$out"
 set -e
 total=$(grep -oP 'Total: \K[0-9]+' "$out" | tail -1)

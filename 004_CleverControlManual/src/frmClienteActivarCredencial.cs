@@ -117,7 +117,6 @@ namespace CleverControlManual
             try
             {
                 ObjLogicaClientes.GrabarNuevaCredencialPOST(vCliente.Id_Cliente, txtCredencial.Text, ObjConfigApp);
-                MessageBox.Show("Se activó la credencial " + txtCredencial.Text + " a: " + vCliente.Razon_Social);
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
