@@ -5,6 +5,8 @@ cd "$(dirname "$0")/.."
 dotnet build CleverControl.sln -nologo -v q
 bash stubs/servidor/iniciar.sh
 bash stubs/serie/iniciar-m302.sh
+pkill -f stubs/impresora/impresora.py 2>/dev/null || true
+(python3 stubs/impresora/impresora.py >/dev/null 2>&1 &)
 # The programs' windows need an X display: a private Xvfb when none is set.
 if [ -z "${DISPLAY:-}" ]; then
     Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &

@@ -5,6 +5,7 @@ Every request is a form POST with token, db, one action field set to "1" and dat
 The reply is compact JSON with data first: {"data":<payload>,"status":200,"message":""}.
 Settings: servidor.ini beside this file.
 """
+import base64
 import configparser
 import datetime
 import decimal
@@ -247,8 +248,9 @@ def visita_registrar(cur, d):
                     "RETURNING id_cliente", datos)
         id_cliente = cur.fetchone()[0]
     if d.get("pFoto"):
+        # The photo comes as the hex digits of its bytes and is kept, like every photo, as base64.
         cur.execute("INSERT INTO clientes_fotos VALUES (%s, %s) ON CONFLICT (id_cliente) DO UPDATE SET foto = EXCLUDED.foto",
-                    (id_cliente, d["pFoto"]))
+                    (id_cliente, base64.b64encode(bytes.fromhex(d["pFoto"])).decode()))
     if entero(d.get("pFlag_GrabaRegistro"), 1) == 1:
         registrar_es(cur, d, id_cliente, "V", "Visita: " + d.get("pMotivoIngreso", ""), d.get("pCredencial_Nro", ""))
     return {"Id_Cliente": id_cliente}
