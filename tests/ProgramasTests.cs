@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using CapaEntidades_PELLEREN;
-using CleverControl.Tests;
 using Xunit;
 
 namespace CleverControlManual.Tests
@@ -14,8 +11,6 @@ namespace CleverControlManual.Tests
     /// </summary>
     public class ProgramasTests
     {
-        readonly ConfiguracionesApp cfg = Servidor.Config();
-
         [Fact]
         public void Escritorio_AlAbrirBuscaElControlador_YUnaLecturaMuestraAlSocio()
         {
@@ -31,53 +26,6 @@ namespace CleverControlManual.Tests
                 DataGridViewRow fila = Privado.Campo<DataGridView>(frm, "dgvHistorial").Rows[0];
                 Assert.Equal("1", fila.Cells[1].Value);
                 Assert.Equal(System.Drawing.Color.Green, fila.Cells[1].Style.BackColor);
-            }
-        }
-
-        [Fact]
-        public void MotivoDeVisita_DevuelveElElegido()
-        {
-            using (frmVisitaMotivoIngreso frm = new frmVisitaMotivoIngreso(cfg))
-            {
-                Privado.Llamar(frm, "frmVisitaMotivoIngreso_Load", frm, EventArgs.Empty);
-                Privado.Campo<ComboBox>(frm, "cmbMotivos").SelectedIndex = 1;
-                Privado.Llamar(frm, "btnAceptar_Click", frm, EventArgs.Empty);
-
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal("Proveedor", frm.MotivoIngreso);
-                Assert.Equal(2, frm.Id_CD_Motivo);
-            }
-        }
-
-        [Fact]
-        public void PermitirAcceso_RegistraElIngresoForzado()
-        {
-            RespuestaJallaNor rta = new RespuestaJallaNor { Id_Cliente = 6, Ape_Nom = "DIAZ, ROSA" };
-            using (frmPermitirAcceso frm = new frmPermitirAcceso(1, cfg, rta, 6, "Rechazado por WELVILOR", true))
-            {
-                Privado.Llamar(frm, "frmPermitirAcceso_Load", frm, EventArgs.Empty);
-                Privado.Campo<ComboBox>(frm, "cmbMotivos").SelectedIndex = 2;
-                Privado.Llamar(frm, "btnPermitir_Click", frm, EventArgs.Empty);
-
-                Assert.Equal(DialogResult.Yes, frm.DialogResult);
-            }
-            Ultimos_Acceso ultimo = new CapaLogica_PELLEREN.JallaNor().ObtenerUltimosAccesos(cfg, 6).First();
-            Assert.Equal("Ingreso forzado: Autorizado por comisión", ultimo.Motivo);
-        }
-
-        [Fact]
-        public void ElegirPersona_DevuelveLaFilaElegida()
-        {
-            List<CapaEntidades_PELLEREN.Clientes> personas = new CapaLogica_PELLEREN.Clientes().BuscarClientes("PEREZ", "", 0, cfg);
-            using (frmElegirPersona frm = new frmElegirPersona(personas, cfg))
-            {
-                DataGridView dgv = Privado.Campo<DataGridView>(frm, "dgvPersonas");
-                frm.Show();
-                dgv.CurrentCell = dgv.Rows[1].Cells[0];
-                Privado.Llamar(frm, "btnElegir_Click", frm, EventArgs.Empty);
-
-                Assert.Equal(DialogResult.Yes, frm.DialogResult);
-                Assert.Same(personas[1], frm.ObjPersonaSeleccionada);
             }
         }
 

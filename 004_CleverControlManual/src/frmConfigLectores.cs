@@ -27,6 +27,8 @@ namespace CleverControlManual
 
         private void cargarConfiguraciones()
         {
+            ObjEntidadConfigApp.MolineteLectorCredEntradaSalida = config.AppSettings.Settings["MolineteLectorCredEntradaSalida"].Value;
+            ObjEntidadConfigApp.MolineteLectorCredTipo = config.AppSettings.Settings["MolineteLectorCredTipo"].Value;
             // The entry/exit button is hidden in the designer. It can only become checked here,
             // when the stored value is "ES", so saving keeps "ES" only in that case.
             switch (ObjEntidadConfigApp.MolineteLectorCredEntradaSalida)

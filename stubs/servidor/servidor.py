@@ -55,6 +55,15 @@ def lista_o_null(r):
     return r if r else None
 
 
+def tag(credencial):
+    """A card given in its 10-digit form (the reader file's) is kept as its tag, the 8 hex digits of
+    its bytes from last to first: the form the desk sends in mode I and the whitelist reads."""
+    credencial = (credencial or "").strip()
+    if re.fullmatch(r"[0-9]{10}", credencial) and int(credencial) < 2 ** 32:
+        return int(credencial).to_bytes(4, "little").hex().upper()
+    return credencial
+
+
 def entero(v, defecto=0):
     try:
         return int(str(v).strip().strip("'"))
@@ -83,7 +92,7 @@ def client_photo(cur, d):
 
 def clientes_credencial_nueva(cur, d):
     id_cliente = entero(d.get("pId_Cliente"))
-    credencial = d.get("pCredencial_Nro", "").strip()
+    credencial = tag(d.get("pCredencial_Nro"))
     r = fila(cur, "SELECT credencial_nro FROM clientes WHERE id_cliente = %s AND id_cliente <> 0", (id_cliente,))
     if r is None:
         raise ErrorAPI(404, "El cliente " + str(id_cliente) + " no existe")
@@ -235,7 +244,7 @@ def visita_registrar(cur, d):
     doc = entero(d.get("pDoc_Nro"))
     apellido, nombre = d.get("pApellido", ""), d.get("pNombre", "")
     datos = (apellido + ", " + nombre, apellido, nombre, d.get("pSexo", "M")[:1], entero(d.get("pId_Tipo_Cli")),
-             fecha(d.get("pFecha_Nac")), doc, d.get("pCredencial_Nro", "").strip() or None)
+             fecha(d.get("pFecha_Nac")), doc, tag(d.get("pCredencial_Nro")) or None)
     r = fila(cur, "SELECT id_cliente FROM clientes WHERE doc_nro = %s AND id_cliente <> 0", (doc,)) if doc > 0 else None
     if r:
         id_cliente = r["id_cliente"]
