@@ -11,8 +11,8 @@ namespace CleverControlManual.Tests
 {
     /// <summary>
     /// Answers the modal windows that a job opens (its dialogs and message boxes) as the clerk
-    /// would: a timer on the test's thread hands each one to the given answer while the modal loop
-    /// runs. Each answer is posted to the window's own loop, so a dialog that it opens gets its
+    /// would: a timer on the test's thread hands each one, once, to the given answer while the modal
+    /// loop runs. Each answer is posted to the window's own loop, so a dialog that it opens gets its
     /// answer too.
     /// </summary>
     sealed class Dialogos : IDisposable
@@ -25,10 +25,8 @@ namespace CleverControlManual.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    vistos.Add(f);
-                    f.BeginInvoke(pResponder, f);
-                }
+                    if (vistos.Add(f))
+                        f.BeginInvoke(pResponder, f);
             };
             timer.Start();
         }

@@ -22,21 +22,15 @@ namespace CleverControlManual.Tests
 
         static void Visitante(frmRegistrarVisita v)
         {
-            Button camara = Privado.Campo<Button>(v, "btnIniciarCamara");
-            PictureBox foto = Privado.Campo<PictureBox>(v, "picCam");
-            if (camara.Text == "[F&8] - Iniciar Camara" && foto.Image == null)
-            {
-                Privado.Campo<TextBox>(v, "txtApellido").Text = "GARCIA";
-                Privado.Campo<TextBox>(v, "txtNombre").Text = "LUIS";
-                Privado.Campo<TextBox>(v, "txtDoc_Nro").Text = "30111222";
-                Privado.Campo<RadioButton>(v, "rbSexoMasc").Checked = true;
-                Privado.Llamar(v, "btnIniciarCamara_Click", v, EventArgs.Empty);
-            }
-            else if (camara.Text == "Sacar Foto" && foto.Image != null)
-            {
-                Privado.Llamar(v, "btnIniciarCamara_Click", v, EventArgs.Empty);
-                Privado.Llamar(v, "btnRegistrarVisita_Click", v, EventArgs.Empty);
-            }
+            Privado.Campo<TextBox>(v, "txtApellido").Text = "GARCIA";
+            Privado.Campo<TextBox>(v, "txtNombre").Text = "LUIS";
+            Privado.Campo<TextBox>(v, "txtDoc_Nro").Text = "30111222";
+            Privado.Campo<RadioButton>(v, "rbSexoMasc").Checked = true;
+            Privado.Llamar(v, "btnIniciarCamara_Click", v, EventArgs.Empty);
+            while (Privado.Campo<PictureBox>(v, "picCam").Image == null)
+                System.Threading.Thread.Sleep(50);
+            Privado.Llamar(v, "btnIniciarCamara_Click", v, EventArgs.Empty);
+            Privado.Llamar(v, "btnRegistrarVisita_Click", v, EventArgs.Empty);
         }
 
         [Fact]
@@ -104,11 +98,8 @@ namespace CleverControlManual.Tests
                     personas.CurrentCell = personas.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == "PEREZ, JUAN").Cells[0];
                     Privado.Llamar(f, "btnElegir_Click", f, EventArgs.Empty);
                 }
-                else if (f is frmPermitirAcceso)
-                {
-                    Privado.Campo<ComboBox>(f, "cmbMotivos").SelectedIndex = 0;
-                    Privado.Llamar(f, "btnPermitir_Click", f, EventArgs.Empty);
-                }
+                else if (f is frmPermitirAcceso) Privado.Llamar(f, "btnPermitir_Click", f, EventArgs.Empty);
+                else if (f is frmVisitaMotivoIngreso) Privado.Llamar(f, "btnAceptar_Click", f, EventArgs.Empty);
                 else f.DialogResult = DialogResult.OK;
             }))
             using (frmControlAccesoGF frm = new frmControlAccesoGF(new Controlador { Id_Controlador = 1 }, cfg))

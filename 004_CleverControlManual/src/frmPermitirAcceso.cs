@@ -6,8 +6,8 @@ using CapaEntidades_PELLEREN;
 namespace CleverControlManual
 {
     /// <summary>
-    /// Forced entry of a refused person: shows who and why, asks the reason and records it as a
-    /// Patente. DialogResult is Yes once recorded, No when cancelled.
+    /// Forced entry of a refused person: shows who and why, asks the reason (frmVisitaMotivoIngreso)
+    /// and records it as a Patente. DialogResult is Yes once recorded, No when cancelled.
     /// </summary>
     public class frmPermitirAcceso : Form
     {
@@ -18,11 +18,9 @@ namespace CleverControlManual
         private bool FlagPermitePasoManualPorIngresoForzado;
 
         private CapaLogica_PELLEREN.JallaNor ObjLogicaJallaNor = new CapaLogica_PELLEREN.JallaNor();
-        private CapaLogica_PELLEREN.CD_Motivos ObjLogicaCD_Motivos = new CapaLogica_PELLEREN.CD_Motivos();
 
         private Label lblPersona;
         private Label lblMotivoRechazo;
-        private ComboBox cmbMotivos;
         private Button btnPermitir;
         private Button btnCancelar;
 
@@ -39,25 +37,11 @@ namespace CleverControlManual
             lblMotivoRechazo.Text = pMotivoRechazo;
         }
 
-        private void frmPermitirAcceso_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                cmbMotivos.DataSource = ObjLogicaCD_Motivos.ObtenerListaMotivosHabilitacionSeleccionablesPOST(ObjConfigApp);
-                cmbMotivos.DisplayMember = "Descripcion";
-                cmbMotivos.ValueMember = "Id_CD_Motivo";
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "ERROR. Excepcion General");
-            }
-        }
-
         private void btnPermitir_Click(object sender, EventArgs e)
         {
-            if (cmbMotivos.SelectedItem == null)
+            frmVisitaMotivoIngreso frmMotivo = new frmVisitaMotivoIngreso(ObjConfigApp);
+            if (frmMotivo.ShowDialog() != DialogResult.OK)
             {
-                MessageBox.Show("Debe elegir el motivo del ingreso");
                 return;
             }
 
@@ -66,8 +50,8 @@ namespace CleverControlManual
             ObjEntidadPatente.Id_Cliente_Ref = ObjRespuestaJallaNor.Id_Cliente_Ref;
             ObjEntidadPatente.Id_Controlador = Id_Controlador;
             ObjEntidadPatente.Id_Usuario_Alta = ObjConfigApp.Id_Usuario;
-            ObjEntidadPatente.MotivoIngreso = cmbMotivos.Text;
-            ObjEntidadPatente.Id_CD_Motivo = Convert.ToInt32(cmbMotivos.SelectedValue);
+            ObjEntidadPatente.MotivoIngreso = frmMotivo.MotivoIngreso;
+            ObjEntidadPatente.Id_CD_Motivo = frmMotivo.Id_CD_Motivo;
             ObjEntidadPatente.Flag_Permite_Paso = FlagPermitePasoManualPorIngresoForzado ? 1 : 0;
 
             // With credential recording on, the visit card just read by the tray reader goes with
@@ -104,10 +88,8 @@ namespace CleverControlManual
 
         private void InitializeComponent()
         {
-            Label lblMotivo = new Label();
             this.lblPersona = new Label();
             this.lblMotivoRechazo = new Label();
-            this.cmbMotivos = new ComboBox();
             this.btnPermitir = new Button();
             this.btnCancelar = new Button();
             this.SuspendLayout();
@@ -118,32 +100,24 @@ namespace CleverControlManual
             this.lblMotivoRechazo.Font = new Font("Microsoft Sans Serif", 12F);
             this.lblMotivoRechazo.Location = new Point(12, 45);
             this.lblMotivoRechazo.Size = new Size(460, 50);
-            lblMotivo.Text = "Motivo del ingreso forzado:";
-            lblMotivo.Location = new Point(12, 105);
-            lblMotivo.AutoSize = true;
-            this.cmbMotivos.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cmbMotivos.Font = new Font("Microsoft Sans Serif", 12F);
-            this.cmbMotivos.Location = new Point(12, 128);
-            this.cmbMotivos.Size = new Size(460, 28);
             this.btnPermitir.Image = global::CleverControlManual.Properties.Resources.icono_ok;
             this.btnPermitir.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnPermitir.Text = "Permitir Ingreso";
-            this.btnPermitir.Location = new Point(12, 175);
+            this.btnPermitir.Location = new Point(12, 105);
             this.btnPermitir.Size = new Size(220, 45);
             this.btnPermitir.Click += new EventHandler(this.btnPermitir_Click);
             this.btnCancelar.Image = global::CleverControlManual.Properties.Resources.icono_cancelar;
             this.btnCancelar.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.DialogResult = DialogResult.No;
-            this.btnCancelar.Location = new Point(252, 175);
+            this.btnCancelar.Location = new Point(252, 105);
             this.btnCancelar.Size = new Size(220, 45);
             this.CancelButton = this.btnCancelar;
-            this.ClientSize = new Size(484, 232);
-            this.Controls.AddRange(new Control[] { this.lblPersona, this.lblMotivoRechazo, lblMotivo, this.cmbMotivos, this.btnPermitir, this.btnCancelar });
+            this.ClientSize = new Size(484, 162);
+            this.Controls.AddRange(new Control[] { this.lblPersona, this.lblMotivoRechazo, this.btnPermitir, this.btnCancelar });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Permitir Acceso";
-            this.Load += new EventHandler(this.frmPermitirAcceso_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
