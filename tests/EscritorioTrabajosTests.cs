@@ -174,6 +174,19 @@ namespace CleverControlManual.Tests
         }
 
         [Fact]
+        public void LecturaEditada_SeDescartaSinConsultar()
+        {
+            using (frmControlManual frm = Abrir())
+            {
+                Privado.Campo<TextBox>(frm, "txtDatoLeido").Text = "0305419896";
+                Privado.Poner(frm, "CacheLecturaCaracteres", "03054198977\b6\r");
+                Privado.Llamar(frm, "txtDatoLeido_KeyPress", frm, new KeyPressEventArgs('\r'));
+                Assert.Equal("", Privado.Campo<TextBox>(frm, "txtDatoLeido").Text);
+                Assert.Empty(Privado.Campo<DataGridView>(frm, "dgvHistorial").Rows);
+            }
+        }
+
+        [Fact]
         public void ModoLocal_SiempreAvanza_YResetearLimpiaLaVentana()
         {
             using (frmControlManual frm = Abrir("ModoOperacion", "L"))
