@@ -179,7 +179,7 @@ namespace CleverControlManual.Tests
             using (frmControlManual frm = Abrir())
             {
                 Privado.Campo<TextBox>(frm, "txtDatoLeido").Text = "0305419896";
-                Privado.Poner(frm, "CacheLecturaCaracteres", "03054198977\b6\r");
+                Privado.Poner(frm, "CacheLecturaCaracteres", "0305419897\b6\r");
                 Privado.Llamar(frm, "txtDatoLeido_KeyPress", frm, new KeyPressEventArgs('\r'));
                 Assert.Equal("", Privado.Campo<TextBox>(frm, "txtDatoLeido").Text);
                 Assert.Empty(Privado.Campo<DataGridView>(frm, "dgvHistorial").Rows);
