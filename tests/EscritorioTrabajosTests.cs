@@ -174,6 +174,18 @@ namespace CleverControlManual.Tests
         }
 
         [Fact]
+        public void ControladorDesconocido_AvisaYLaVentanaAbreIgual()
+        {
+            string aviso = null;
+            using (new Dialogos(f => { aviso = f.Text; f.DialogResult = DialogResult.OK; }))
+            using (frmControlManual frm = Abrir("NroSerie", "CM-9999"))
+            {
+                Assert.Equal("ERROR", aviso);
+                Assert.DoesNotContain("CM-9999", frm.Text);
+            }
+        }
+
+        [Fact]
         public void LecturaEditada_SeDescartaSinConsultar()
         {
             using (frmControlManual frm = Abrir())
