@@ -174,5 +174,15 @@ namespace CleverControl.Tests
             Assert.Equal(new byte[] { 0x0A, 0x0B }, (byte[])arch.ListaHuellasADataTable(huellas).Rows[0]["Huella"]);
             File.Delete(archivo);
         }
+
+        [Fact]
+        public void CadenaDecimal_TresDigitosPorByte_IdaYVuelta()
+        {
+            var hexa = new Logica.Hexadecimal();
+            byte[] bytes = { 7, 65, 255 };
+
+            Assert.Equal(new byte[] { 65, 66 }, hexa.ConvertirCadenaDecimalAArrayByte("065 066"));
+            Assert.Equal(bytes, hexa.ConvertirCadenaDecimalAArrayByte(hexa.ConvertirArrayByteACadenaDecimal(bytes)));
+        }
     }
 }

@@ -70,6 +70,7 @@ namespace CleverControl.Tests
 
             var grupo = clientes.BuscarGrupoFamiliar(3, cfg);
             Assert.Equal(new[] { 1, 2, 3 }, grupo.Select(c => c.Id_Cliente).OrderBy(i => i));
+            Assert.All(grupo, c => Assert.Equal("DNI", c.Id_Tipo_Doc));
             Assert.Empty(clientes.BuscarGrupoFamiliar(999, cfg));
         }
 

@@ -552,7 +552,7 @@ namespace CapaDatos_PELLEREN
                             de_data_resultado = de_data_resultado.Split(']')[0];
                             de_data_resultado += "]";
 
-                            var definition = new { Id_Cliente = 0, Activo = 0, Id_Cliente_Externo = "", Razon_Social = "", Apellido = "", Nombre = "", Sexo = "", Id_Tipo_Cli = 0, Categoria = "", Fecha_Nac = "", Tipo_Doc = "", Doc_Nro = 0, Ult_Cuota_Paga = "", Credencial_Nro = "", Legajo = "", DatoAdicional = "", Edad = 0, Tipo_Persona ="" };
+                            var definition = new { Id_Cliente = 0, Activo = 0, Id_Cliente_Externo = "", Razon_Social = "", Apellido = "", Nombre = "", Sexo = "", Id_Tipo_Cli = 0, Categoria = "", Fecha_Nac = "", Id_Tipo_Doc = "", Doc_Nro = 0, Ult_Cuota_Paga = "", Credencial_Nro = "", Legajo = "", DatoAdicional = "", Edad = 0, Tipo_Persona ="" };
 
                             var vResult_POST = JsonConvert.DeserializeAnonymousType(de_data_resultado, new[] { definition });
 
@@ -580,10 +580,7 @@ namespace CapaDatos_PELLEREN
                                     objCli.Fecha_Nac = DateTime.ParseExact(a_vResult_POST.Fecha_Nac, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
                                 }
 
-                                // The query selects Id_Tipo_Doc but the definition reads Tipo_Doc,
-                                // so this member keeps its default unless the response also
-                                // carries a Tipo_Doc field.
-                                objCli.Id_Tipo_Doc = a_vResult_POST.Tipo_Doc;
+                                objCli.Id_Tipo_Doc = a_vResult_POST.Id_Tipo_Doc;
                                 objCli.Doc_Nro = a_vResult_POST.Doc_Nro;
 
 

@@ -90,11 +90,9 @@ namespace CapaLogica_PELLEREN
         {
             pCadenaDecimal = pCadenaDecimal.Replace(" ", "");
             int NumberChars = pCadenaDecimal.Length;
-            byte[] bytes = new byte[NumberChars / 2];
-            // Reads two digits per byte, while ConvertirArrayByteACadenaDecimal writes three, so
-            // its output does not round-trip through this method.
-            for (int i = 0; i < NumberChars; i += 2)
-                bytes[i / 2] = Convert.ToByte(Convert.ToInt32(pCadenaDecimal.Substring(i, 2)));
+            byte[] bytes = new byte[NumberChars / 3];
+            for (int i = 0; i < NumberChars; i += 3)
+                bytes[i / 3] = Convert.ToByte(Convert.ToInt32(pCadenaDecimal.Substring(i, 3)));
             return bytes;
         }
 
