@@ -34,9 +34,10 @@ namespace CleverControlManual.Tests
         public void Dispose()
         {
             timer.Dispose();
-            // The program leaves the dialogs it shows undisposed; Mono's finalizer fails on them.
-            foreach (Form f in vistos)
-                f.Dispose();
+            // The program releases each of its dialogs once it has read its result; one left
+            // undisposed makes Mono's finalizer end the program.
+            foreach (Form f in vistos.Where(f => f.GetType().Namespace == "CleverControlManual"))
+                Assert.True(f.IsDisposed, f.GetType().Name + " quedó sin liberar");
         }
     }
 }

@@ -227,6 +227,7 @@ namespace CleverControlManual
                         {
                             vListaGrupoFamiliar = ObjLogicaClientes.BuscarGrupoFamiliar(frmElegirPersona1.ObjPersonaSeleccionada.Id_Cliente, ObjConfigApp);
                         }
+                        frmElegirPersona1.Dispose();
                         break;
                 }
                 foreach (CapaEntidades_PELLEREN.Clientes vJugador in vListaGrupoFamiliar)

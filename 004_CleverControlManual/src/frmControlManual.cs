@@ -783,6 +783,7 @@ namespace CleverControlManual
 									Flag_MostrarFotoCapturadaRechazo = false;
 								}
 
+								frmPermisoAcceso.Dispose();
 							}
 						}
 
@@ -1090,6 +1091,7 @@ namespace CleverControlManual
 			frmPermitirAccesoMultiple frmGrupo;
 			frmGrupo = new frmPermitirAccesoMultiple(ObjEntidadControlador.Id_Controlador, ObjEntidadConfigApp.Id_Usuario, ObjEntidadConfigApp, ObjEntidadConfigApp.FlagPermitePasoManualPorIngresoForzado);
 			frmGrupo.ShowDialog();
+			frmGrupo.Dispose();
 		}
 
 		private void dgvHistorial_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -1107,6 +1109,7 @@ namespace CleverControlManual
 
 			frmUltimosAccesos frmAccesos = new frmUltimosAccesos(ObjEntidadConfigApp.ServidorPOST, ObjEntidadConfigApp.BaseDatos, IdCliente, ApeNom, ObjEntidadConfigApp.TokenAPI);
 			frmAccesos.ShowDialog();
+			frmAccesos.Dispose();
 
 		}
 
@@ -1117,6 +1120,7 @@ namespace CleverControlManual
 			frmClienteActivarCredencial frmGrupo;
 			frmGrupo = new frmClienteActivarCredencial(ObjEntidadConfigApp, PuertoSerial);
 			frmGrupo.ShowDialog();
+			frmGrupo.Dispose();
 
 		}
 
@@ -1134,6 +1138,7 @@ namespace CleverControlManual
 			frmControlAccesoGF frmGrupo;
 			frmGrupo = new frmControlAccesoGF(ObjEntidadControlador, ObjEntidadConfigApp);
 			frmGrupo.ShowDialog();
+			frmGrupo.Dispose();
 
 		}
 	}

@@ -42,6 +42,7 @@ namespace CleverControlManual
             frmVisitaMotivoIngreso frmMotivo = new frmVisitaMotivoIngreso(ObjConfigApp);
             if (frmMotivo.ShowDialog() != DialogResult.OK)
             {
+                frmMotivo.Dispose();
                 return;
             }
 
@@ -52,6 +53,7 @@ namespace CleverControlManual
             ObjEntidadPatente.Id_Usuario_Alta = ObjConfigApp.Id_Usuario;
             ObjEntidadPatente.MotivoIngreso = frmMotivo.MotivoIngreso;
             ObjEntidadPatente.Id_CD_Motivo = frmMotivo.Id_CD_Motivo;
+            frmMotivo.Dispose();
             ObjEntidadPatente.Flag_Permite_Paso = FlagPermitePasoManualPorIngresoForzado ? 1 : 0;
 
             // With credential recording on, the visit card just read by the tray reader goes with

@@ -334,6 +334,7 @@ namespace CleverControlManual
                     this.Close();
                 }
             }
+            frm.Dispose();
         }
 
         /// <summary>
