@@ -61,25 +61,65 @@ namespace CleverControlManual.Tests
         }
 
         [Fact]
-        public void ActivarCredencial_GuardaLaTarjetaDelLectorAlSocioElegido()
+        public void ActivarCredencial_SinControlesMientrasEstaAbierta_YLuegoLaTarjetaEsDelSocio()
         {
-            File.WriteAllText(Tarjeta, "C0FFEE01");
-            using (SerialPort puerto = new SerialPort("/tmp/clever-m302", 9600))
-            using (frmClienteActivarCredencial frm = new frmClienteActivarCredencial(cfg, puerto))
+            File.WriteAllText(Tarjeta, "E1E2E3E4");
+            using (frmControlManual frm = new frmControlManual())
             {
-                puerto.Open();
-                Privado.Campo<TextBox>(frm, "txtBuscar").Text = "50111000";
-                Privado.Llamar(frm, "btnBuscar_Click", frm, EventArgs.Empty);
-                Privado.Campo<ListBox>(frm, "lstClientes").SelectedIndex = 0;
-                Privado.Llamar(frm, "btnLeerCredencial_Click", frm, EventArgs.Empty);
-                File.Delete(Tarjeta);
-                Privado.Llamar(frm, "btnGrabar_Click", frm, EventArgs.Empty);
+                Privado.Campo<Configuration>(frm, "config").AppSettings.Settings["MolineteLectorCredTipo"].Value = "M";
+                // Her refusal (unpaid) shows no forced-entry dialog.
+                Privado.Campo<Configuration>(frm, "config").AppSettings.Settings["FlagPedirMotivoIngresoForzado"].Value = "0";
+                Privado.Llamar(frm, "frmControlManual_Load", frm, EventArgs.Empty);
+                SerialPort puerto = Privado.Campo<SerialPort>(frm, "PuertoSerial");
+                DataGridView historial = Privado.Campo<DataGridView>(frm, "dgvHistorial");
+                int respuestaAlSondeo = -1;
+                try
+                {
+                    using (new Dialogos(f =>
+                    {
+                        if (!(f is frmClienteActivarCredencial))
+                        {
+                            f.DialogResult = DialogResult.No;
+                            return;
+                        }
+                        // The main window's poll, and a card reply, come while the window is open.
+                        Privado.Llamar(frm, "Delegado_TimerM302", frm, EventArgs.Empty);
+                        Thread.Sleep(400);
+                        respuestaAlSondeo = puerto.BytesToRead;
+                        new CapaLogica_PELLEREN.LectorCredencialesM302().leerCredencial(puerto);
+                        Thread.Sleep(400);
+                        Privado.Llamar(frm, "puertoSerial_DatosRecibidos", puerto, null);
+                        Privado.Campo<TextBox>(f, "txtBuscar").Text = "GOMEZ";
+                        Privado.Llamar(f, "btnBuscar_Click", f, EventArgs.Empty);
+                        Privado.Campo<ListBox>(f, "lstClientes").SelectedIndex = 0;
+                        Privado.Llamar(f, "btnLeerCredencial_Click", f, EventArgs.Empty);
+                        Privado.Llamar(f, "btnGrabar_Click", f, EventArgs.Empty);
+                    }))
+                    {
+                        Privado.Llamar(frm, "btnActivarCredencial_Click", frm, EventArgs.Empty);
+                        Assert.Equal(0, respuestaAlSondeo);
+                        Assert.Equal(0, historial.Rows.Count);
 
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                        // Once it is closed the poll asks again (both replies, 4 + 7 bytes), and the
+                        // card left on the reader is checked as hers.
+                        Thread.Sleep(400);
+                        puerto.DiscardInBuffer();
+                        Privado.Llamar(frm, "Delegado_TimerM302", frm, EventArgs.Empty);
+                        Esperar(() => puerto.BytesToRead == 11);
+                        puerto.DiscardInBuffer();
+                        new CapaLogica_PELLEREN.LectorCredencialesM302().leerCredencial(puerto);
+                        Esperar(() => puerto.BytesToRead == 7);
+                        Privado.Llamar(frm, "puertoSerial_DatosRecibidos", puerto, null);
+                        Esperar(() => historial.Rows.Count == 1);
+                        Assert.Equal("4", historial.Rows[0].Cells[1].Value);
+                    }
+                }
+                finally
+                {
+                    puerto.Close();
+                    File.Delete(Tarjeta);
+                }
             }
-            RespuestaJallaNor rta = new CapaLogica_PELLEREN.JallaNor().RegistrarAccesoPOST(new AccesoJallaNor { Id_Controlador = 1, Tag = "C0FFEE01" }, cfg);
-            Assert.Equal(3, rta.Id_Cliente);
-            Assert.Equal(1, rta.Flag_Habilitado);
         }
     }
 }

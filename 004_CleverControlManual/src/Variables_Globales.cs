@@ -6,8 +6,8 @@ namespace CleverControlManual
     static class Variables_Globales
     {
         /// <summary>
-        /// True while frmClienteActivarCredencial talks to the M302 module, so the main window's
-        /// polling and its received-data handler leave the port alone.
+        /// True while frmClienteActivarCredencial is open, so the main window's polling and its
+        /// received-data handler leave the M302 module's port alone.
         /// </summary>
         public static bool Flag_Proceso_Activacion_Credencial_Activo = false;
     }

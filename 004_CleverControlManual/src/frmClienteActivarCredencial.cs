@@ -66,12 +66,25 @@ namespace CleverControlManual
         }
 
         /// <summary>
-        /// Sends the same commands as the main window's polling while that polling is paused, and
-        /// takes the anti-collision reply (20 hex characters) in its simplified form.
+        /// The activation is in progress for as long as this window is open: the main window's
+        /// polling and its received-data handler leave the port alone until it closes.
+        /// </summary>
+        private void frmClienteActivarCredencial_Load(object sender, EventArgs e)
+        {
+            Variables_Globales.Flag_Proceso_Activacion_Credencial_Activo = true;
+        }
+
+        private void frmClienteActivarCredencial_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Variables_Globales.Flag_Proceso_Activacion_Credencial_Activo = false;
+        }
+
+        /// <summary>
+        /// Sends the same commands as the main window's polling, which is paused while this window
+        /// is open, and takes the anti-collision reply (20 hex characters) in its simplified form.
         /// </summary>
         private void btnLeerCredencial_Click(object sender, EventArgs e)
         {
-            Variables_Globales.Flag_Proceso_Activacion_Credencial_Activo = true;
             try
             {
                 PuertoSerial.DiscardInBuffer();
@@ -98,10 +111,6 @@ namespace CleverControlManual
             catch (Exception ex)
             {
                 MessageBox.Show("ERROR: Al leer la credencial en el lector M302. Detalle: " + ex.Message);
-            }
-            finally
-            {
-                Variables_Globales.Flag_Proceso_Activacion_Credencial_Activo = false;
             }
         }
 
@@ -166,6 +175,8 @@ namespace CleverControlManual
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Activar Credencial";
+            this.Load += new EventHandler(this.frmClienteActivarCredencial_Load);
+            this.FormClosed += new FormClosedEventHandler(this.frmClienteActivarCredencial_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
