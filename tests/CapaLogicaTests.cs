@@ -42,20 +42,28 @@ namespace CleverControl.Tests
         }
 
         [Fact]
-        public void Acceso_PersonaDesconocida()
+        public void Acceso_PersonaDesconocida_PorTarjetaOEscaneoDelDNI()
         {
-            RespuestaJallaNor rta = jallaNor.RegistrarAccesoPOST(Acceso("FFFFFFFF"), cfg);
+            foreach (string dato in new[] { "FFFFFFFF", "00555\"MORAN\"JOSE\"M\"35111222\"A\"03/03/1993\"01/01/2015" })
+            {
+                RespuestaJallaNor rta = jallaNor.RegistrarAccesoPOST(Acceso(dato), cfg);
 
-            Assert.Equal(0, rta.Flag_Habilitado);
-            Assert.Equal("La Persona es inválida", rta.Mensaje);
-            Assert.Equal(0, rta.Id_Cliente);
+                Assert.Equal(0, rta.Flag_Habilitado);
+                Assert.Equal("La Persona es inválida", rta.Mensaje);
+                Assert.Equal(0, rta.Id_Cliente);
+            }
         }
 
         [Fact]
-        public void Acceso_RechazadoPorCuotaEInactivo_PorDocumento()
+        public void Acceso_RechazadoPorCuotaEInactivo_PorDocumentoOEscaneoDelDNI()
         {
             RespuestaJallaNor impaga = jallaNor.RegistrarAccesoPOST(Acceso("18999888"), cfg);
             RespuestaJallaNor inactivo = jallaNor.RegistrarAccesoPOST(Acceso("55667788"), cfg);
+            // Both layouts of the ID card's barcode carry her document number.
+            string escaneo = "00444\"GOMEZ\"ANA\"F\"18999888\"A\"30/11/1975\"01/01/2015";
+            string escaneoAnterior = string.Join("\"", "", "F18999888", "A", "1", "GOMEZ", "ANA", "ARGENTINA", "30/11/1975", "F", "", "", "", "", "", "");
+            Assert.Equal(4, jallaNor.RegistrarAccesoPOST(Acceso(escaneo), cfg).Id_Cliente);
+            Assert.Equal(4, jallaNor.RegistrarAccesoPOST(Acceso(escaneoAnterior), cfg).Id_Cliente);
 
             Assert.Equal(0, impaga.Flag_Habilitado);
             Assert.Equal(4, impaga.Id_Cliente);

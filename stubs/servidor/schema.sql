@@ -96,7 +96,7 @@ CREATE TABLE cd_es (
     fecha timestamp NOT NULL,
     fecha_evento timestamp,
     tipo varchar(1) NOT NULL,
-    id_tarjeta varchar(40),
+    id_tarjeta text,             -- the read as sent: a card, a document or an ID card scan
     id_cliente integer,
     resultado varchar(1) NOT NULL,    -- H habilitado, R rechazado
     observacion varchar(200),

@@ -168,10 +168,21 @@ SELECT_CLIENTE = ("SELECT c.*, coalesce(t.descripcion, '') AS categoria, to_char
                   "LEFT JOIN clientes_tipos t ON t.id_tipo_cli = c.id_tipo_cli WHERE c.id_cliente <> 0 AND ")
 
 
+def documento_escaneado(dato):
+    """The document number in an ID card scan, from the fields where LectorDNI takes it; 0 if dato
+    is not a scan."""
+    campos = dato.split('"')
+    if len(campos) not in (8, 9, 15, 17):
+        return 0
+    return entero(re.sub(r"[\\FM]", "", campos[1 if len(campos) >= 15 else 4]))
+
+
 def buscar_persona(cur, dato, doc=0):
-    """The member whose card is dato, or whose document is dato (digits) or doc."""
+    """The member whose card is dato, or whose document is dato (digits), is in dato (an ID card
+    scan) or is doc."""
     dato = (dato or "").strip()
-    docs = [n for n in (entero(dato, 0) if re.fullmatch(r"[0-9]{1,18}", dato) else 0, entero(doc)) if n > 0]
+    docs = [n for n in (entero(dato, 0) if re.fullmatch(r"[0-9]{1,18}", dato) else 0, documento_escaneado(dato),
+                        entero(doc)) if n > 0]
     return fila(cur, SELECT_CLIENTE + "(upper(trim(c.credencial_nro)) = upper(%s) OR c.doc_nro = ANY(%s)) "
                 "ORDER BY (upper(trim(c.credencial_nro)) = upper(%s)) DESC, c.id_cliente LIMIT 1",
                 (dato, docs, dato))
