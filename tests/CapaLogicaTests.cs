@@ -192,5 +192,28 @@ namespace CleverControl.Tests
             Assert.Equal(new byte[] { 65, 66 }, hexa.ConvertirCadenaDecimalAArrayByte("065 066"));
             Assert.Equal(bytes, hexa.ConvertirCadenaDecimalAArrayByte(hexa.ConvertirArrayByteACadenaDecimal(bytes)));
         }
+
+        [Fact]
+        public void FotoDelSocio_LlegaDesdeElServidorFTP()
+        {
+            cfg.ServidorLB = "ftp://127.0.0.1/";
+            cfg.RutaLocalListaBlanca = Path.GetTempPath();
+
+            string foto = new Logica.Clientes().DescargarFotoDesdeFTP("socios/7856 3412.jpg", cfg, "usuario", "clave");
+
+            Assert.Equal(Path.Combine(Path.GetTempPath(), "fotoactual.jpg"), foto);
+            Assert.Equal(File.ReadAllBytes("../../../../stubs/ftp/raiz/fotos/78563412.jpg"), File.ReadAllBytes(foto));
+        }
+
+        [Fact]
+        public void Version_NuevaSoloSiLaDelServidorFTPEsOtra()
+        {
+            var version = new Logica.Version();
+            string nueva = "";
+
+            Assert.True(version.verificarNuevaVersion("1.0.0", "ftp://127.0.0.1/", Path.GetTempPath(), ref nueva));
+            Assert.Equal("2.0.1", nueva);
+            Assert.False(version.verificarNuevaVersion("2.0.1", "ftp://127.0.0.1/", Path.GetTempPath(), ref nueva));
+        }
     }
 }
