@@ -82,6 +82,42 @@ namespace CleverControl.Tests
         }
 
         [Fact]
+        public void SQLServer_MotorActivo_YClientesConCredencialDeOchoCaracteres()
+        {
+            Assert.True(new Logica.MotorBaseDatos().motorBaseDatosActivo());
+
+            var filas = new Logica.Clientes().TraerTodo().Rows.Cast<System.Data.DataRow>().ToList();
+
+            Assert.All(filas, f => Assert.Equal(8, f["Credencial_Nro"].ToString().Length));
+            Assert.Contains(filas, f => (int)f["Id_Cliente"] == 1 && (string)f["Credencial_Nro"] == "78563412" && (string)f["Credencial_Nro_Intelek"] == "305419896");
+            Assert.DoesNotContain(filas, f => (int)f["Id_Cliente"] == 5);
+        }
+
+        [Fact]
+        public void SQLServer_Acceso_SoloElGrabadoQuedaEnUltimosAccesos()
+        {
+            int antes = jallaNor.ObtenerUltimosAccesos(cfg, 1).Count;
+
+            RespuestaJallaNor rta = jallaNor.RegistrarAcceso(Acceso("78563412"));
+            Assert.Equal(antes + 1, jallaNor.ObtenerUltimosAccesos(cfg, 1).Count);
+            RespuestaJallaNor sinGrabado = jallaNor.RegistrarAcceso_SinGrabado(Acceso("78563412"));
+
+            Assert.Equal(antes + 1, jallaNor.ObtenerUltimosAccesos(cfg, 1).Count);
+            Assert.Equal(1, rta.Flag_Habilitado);
+            Assert.Equal("PEREZ, JUAN", rta.Ape_Nom);
+            Assert.Equal(rta.Mensaje, sinGrabado.Mensaje);
+            Assert.Equal(1, sinGrabado.Id_Cliente);
+        }
+
+        [Fact]
+        public void SQLServer_ControladorPorNroSerie_YNombreDelCliente()
+        {
+            Assert.Equal(1, jallaNor.ObtenerNroControlador("CM-0001", "127.0.0.1").Id_Controlador);
+            Assert.Equal(0, jallaNor.ObtenerNroControlador2("NO-EXISTE", "127.0.0.1"));
+            Assert.Equal("PEREZ, JUAN", jallaNor.ObtenerApeNomCliente(1));
+        }
+
+        [Fact]
         public void Visita_RegistraLaPersonaYLaDejaHabilitada()
         {
             Visita visita = new Visita { Doc_Nro = 41222333, Apellido = "ROSSI", Nombre = "LUIS", Id_Tipo_Cli = 2, MotivoIngreso = "Proveedor", Id_Controlador = 1, Credencial_Nro = "CAFE0001" };

@@ -9,7 +9,11 @@ pkill -f stubs/impresora/impresora.py 2>/dev/null || true
 (python3 stubs/impresora/impresora.py >/dev/null 2>&1 &)
 pkill -f stubs/ftp/ftp.py 2>/dev/null || true
 (/usr/bin/python3 stubs/ftp/ftp.py >/tmp/clever-ftp.log 2>&1 &)
-for i in $(seq 30); do (exec 3<>/dev/tcp/127.0.0.1/21) 2>/dev/null && break; sleep 0.3; done
+pkill -f stubs/servidor/sqlserver.py 2>/dev/null || true
+(/usr/bin/python3 stubs/servidor/sqlserver.py >/tmp/clever-sqlserver.log 2>&1 &)
+for p in 21 1433; do
+    for i in $(seq 30); do (exec 3<>/dev/tcp/127.0.0.1/$p) 2>/dev/null && break; sleep 0.3; done
+done
 # The programs' windows need an X display: a private Xvfb when none is set.
 if [ -z "${DISPLAY:-}" ]; then
     Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
