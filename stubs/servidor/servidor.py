@@ -403,6 +403,11 @@ ACCIONES = {
 }
 
 
+def primera_linea(ex):
+    """The first line of an error's message, or its type's name when it has none."""
+    return (str(ex).strip().splitlines() or [type(ex).__name__])[0]
+
+
 def conectar():
     pg = CONFIG["postgresql"]
     return psycopg2.connect(host=pg["host"], port=pg["port"], dbname=pg["dbname"], user=pg["user"],
@@ -426,7 +431,7 @@ def atender(form):
             try:
                 return ACCIONES[acciones[0]](cur, data)
             except (psycopg2.Error, LookupError, TypeError, ValueError) as ex:
-                raise ErrorAPI(500, (str(ex).strip().splitlines() or [type(ex).__name__])[0])
+                raise ErrorAPI(500, primera_linea(ex))
 
 
 class Manejador(BaseHTTPRequestHandler):

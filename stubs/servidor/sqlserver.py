@@ -166,7 +166,7 @@ class Manejador(socketserver.BaseRequestHandler):
                         try:
                             self.enviar(atender(cur, tipo, datos))
                         except (psycopg2.Error, ValueError, LookupError) as ex:
-                            self.enviar(error((str(ex).strip().splitlines() or [type(ex).__name__])[0]) +
+                            self.enviar(error(servidor.primera_linea(ex)) +
                                         done(0x02, 0, 0xFD if tipo == 0x01 else 0xFE))
         except EOFError:
             pass
