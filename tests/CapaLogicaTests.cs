@@ -230,6 +230,19 @@ namespace CleverControl.Tests
         }
 
         [Fact]
+        public void CredencialDeCincoDigitosHexa_YFechaDeAnioDeUnDigito()
+        {
+            var lector = new Logica.LectorCredenciales();
+            // 70000 = 0x11170: padded to four bytes, then the bytes reversed.
+            Assert.Equal("70110100", lector.ConvertirFormatoCredencialDECaHEX(70000));
+            Assert.Equal("70110100", lector.ConvertirFormatoH08(70000));
+            Assert.Equal("70110100", lector.ConvertirFormatoH14(70000));
+
+            Assert.Equal(new DateTime(2005, 3, 4), lector.FechaToDateTime(new Estructuras.Fecha { year = 5, month = 3, day = 4 }));
+            Assert.Equal(new DateTime(2005, 3, 4), Logica.Estructuras.FechaToDateTime(Logica.Estructuras.DateTimeToFecha(new DateTime(2005, 3, 4), true)));
+        }
+
+        [Fact]
         public void FotoDelSocio_LlegaDesdeElServidorFTP()
         {
             cfg.ServidorLB = "ftp://127.0.0.1/";

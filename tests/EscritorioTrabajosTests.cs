@@ -24,11 +24,17 @@ namespace CleverControlManual.Tests
         {
             Privado.Campo<TextBox>(v, "txtApellido").Text = "GARCIA";
             Privado.Campo<TextBox>(v, "txtNombre").Text = "LUIS";
-            Privado.Campo<TextBox>(v, "txtDoc_Nro").Text = "30111222";
+            Privado.Campo<TextBox>(v, "txtDoc_Nro").Text = "3.011.122";
             Privado.Campo<RadioButton>(v, "rbSexoMasc").Checked = true;
+            // Without the photo it asks for the missing data and registers nothing.
+            Privado.Llamar(v, "btnRegistrarVisita_Click", v, EventArgs.Empty);
             Privado.Llamar(v, "btnIniciarCamara_Click", v, EventArgs.Empty);
-            while (Privado.Campo<PictureBox>(v, "picCam").Image == null)
+            PictureBox camara = Privado.Campo<PictureBox>(v, "picCam");
+            while (camara.Image == null)
+            {
+                Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
+            }
             Privado.Llamar(v, "btnIniciarCamara_Click", v, EventArgs.Empty);
             Privado.Llamar(v, "btnRegistrarVisita_Click", v, EventArgs.Empty);
         }
@@ -52,32 +58,36 @@ namespace CleverControlManual.Tests
                 Assert.Equal("GARCIA, LUIS", Privado.Campo<Label>(frm, "lblApeNom").Text);
                 DataGridViewRow fila = Privado.Campo<DataGridView>(frm, "dgvHistorial").Rows[0];
                 Assert.Equal(Color.Orange, fila.Cells[1].Style.BackColor);
-                Assert.IsAssignableFrom<Image>(fila.Cells[4].Value);
+                // The photo is taken at the camera's largest size.
+                Assert.Equal(320, Assert.IsAssignableFrom<Image>(fila.Cells[4].Value).Width);
             }
             byte[] todo = File.ReadAllBytes(Impresora);
             string ticket = Encoding.UTF8.GetString(todo, (int)impreso, todo.Length - (int)impreso);
             Assert.Contains("CLUB DE PRUEBA", ticket);
-            Assert.Contains("LUIS GARCIA\nN.I.: 30111222\nSOCIO ACTIVO\nInvitado de socio", ticket);
+            Assert.Contains("LUIS GARCIA\nN.I.: 3.011.122\nSOCIO ACTIVO\nInvitado de socio", ticket);
             Assert.Contains("/qr/", ticket);
         }
         [Fact]
         public void IngresoMultiple_RegistraComoVisitasLosDNIEscaneadosYLosDelCSV()
         {
             string csv = Path.GetTempFileName();
-            File.WriteAllLines(csv, new[] { "DNI;APELLIDO;NOMBRE;NACIMIENTO;SEXO", "30444555;SOSA;ANA;05/17/1990;F", "30444666;SOSA;EVA;11/02/1992;F" });
+            File.WriteAllLines(csv, new[] { "DNI;APELLIDO;NOMBRE;NACIMIENTO;SEXO", "30444555;SOSA;ANA;05/17/1990;F", "30444666;SOSA;EVA;11/02/1992;F", "" });
             using (new Dialogos(f => f.DialogResult = DialogResult.Yes))
             using (frmPermitirAccesoMultiple frm = new frmPermitirAccesoMultiple(1, 1, cfg, true))
             {
                 Privado.Llamar(frm, "frmPermitirAccesoMultiple_Load", frm, EventArgs.Empty);
                 Privado.Campo<ComboBox>(frm, "cmbMotivosAcceso").SelectedIndex = 1;
-                string escaneo = "00123\"TORRES\"PABLO\"M\"30444777\"A\"01/02/1990\"01/01/2015";
-                Privado.Campo<TextBox>(frm, "txtDatoLeido").Text = escaneo;
-                Privado.Poner(frm, "CacheLecturaCaracteres", escaneo);
+                // The scanner types while the read box lacks the focus: the form hands each key on.
+                foreach (char c in "00123\"TORRES\"PABLO\"M\"30444777\"A\"01/02/1990\"01/01/2015")
+                    Privado.Llamar(frm, "frmPermitirAccesoMultiple_KeyPress", frm, new KeyPressEventArgs(c));
                 Privado.Llamar(frm, "txtDatoLeido_KeyPress", frm, new KeyPressEventArgs((char)Keys.Return));
                 Privado.Campo<CheckBox>(frm, "cbxCabecera").Checked = true;
+                // No file given: it says so, and the import can still be made.
+                Privado.Llamar(frm, "btnAbrirCSV_Click", frm, EventArgs.Empty);
                 Privado.Campo<TextBox>(frm, "txtRutaCSV").Text = csv;
                 Privado.Llamar(frm, "btnAbrirCSV_Click", frm, EventArgs.Empty);
                 Assert.Equal(3, Privado.Campo<DataGridView>(frm, "dgvDNILeidos").Rows.Count);
+                Assert.False(Privado.Campo<Button>(frm, "btnAbrirCSV").Enabled);
 
                 Privado.Llamar(frm, "btnRegistrarVisita_Click", frm, EventArgs.Empty);
             }

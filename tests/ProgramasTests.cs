@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using CapaEntidades_PELLEREN;
 using Xunit;
@@ -50,6 +54,39 @@ namespace CleverControlManual.Tests
                 Privado.Poner(frm, "Credencial_Nro", "");
                 Privado.Llamar(frm, "timerCierre_Tick", frm, EventArgs.Empty);
                 Assert.Equal("SINCREDE", lectorDesk.LeerArchivoCredencial(archivo).Credencial_Nro);
+            }
+        }
+
+        [Fact]
+        public void Lector_LaTarjetaLeidaEnTrozosPorElPuerto_QuedaParaElEscritorio()
+        {
+            // The reader's port is one end of a pty pair; the card is written on the other.
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=/tmp/clever-prueba-lector pty,raw,echo=0,link=/tmp/clever-prueba-tarjeta");
+            try
+            {
+                for (int i = 0; i < 50 && !File.Exists("/tmp/clever-prueba-tarjeta"); i++) Thread.Sleep(100);
+                using (var frm = new CleverLectorCredencialesSerialIntelektron.frmLecturaLectorSerialIntelektron())
+                using (var tarjeta = new FileStream("/tmp/clever-prueba-tarjeta", FileMode.Open, FileAccess.Write))
+                {
+                    SerialPort puerto = Privado.Campo<SerialPort>(frm, "PuertoSerial");
+                    puerto.PortName = "/tmp/clever-prueba-lector";
+                    puerto.Open();
+                    // The line end arrives in a chunk of its own.
+                    foreach (string trozo in new[] { "78563412", "\r\n" })
+                    {
+                        tarjeta.Write(Encoding.ASCII.GetBytes(trozo), 0, trozo.Length);
+                        tarjeta.Flush();
+                        for (int i = 0; i < 50 && puerto.BytesToRead < trozo.Length; i++) Thread.Sleep(50);
+                        Privado.Llamar(frm, "PuertoSerial_DatosRecibidos", puerto, null);
+                    }
+                    Privado.Llamar(frm, "timerCierre_Tick", frm, EventArgs.Empty);
+                    puerto.Close();
+                }
+                Assert.Equal("0305419896", new CapaLogica_PELLEREN.LectorCredencialesIntelektron().LeerArchivoCredencial("CleverLectorCredencialesSerialIntelektron.ini").Credencial_Nro);
+            }
+            finally
+            {
+                socat.Kill();
             }
         }
     }

@@ -67,6 +67,7 @@ namespace CleverControl.Tests
             Assert.Equal("SOCIO ACTIVO", maria.Categoria);
             Assert.True(maria.Edad > 40);
             Assert.Equal("", clientes.TraerCliente(1, cfg).Titular);
+            Assert.Equal("", clientes.TraerCliente(999, cfg).Apellido);
 
             var grupo = clientes.BuscarGrupoFamiliar(3, cfg);
             Assert.Equal(new[] { 1, 2, 3 }, grupo.Select(c => c.Id_Cliente).OrderBy(i => i));

@@ -409,6 +409,12 @@ namespace CapaDatos_PELLEREN
 
                         var vResult_POST = JsonConvert.DeserializeAnonymousType(de_data_resultado, new[] { definition });
 
+                        // "data":null (no member with that id) leaves the entity empty.
+                        if (vResult_POST == null)
+                        {
+                            continue;
+                        }
+
                         foreach (var a_vResult_POST in vResult_POST)
                         {
                             // The id comes from the argument, not the response; the definition's

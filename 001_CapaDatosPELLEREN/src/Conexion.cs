@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Data.SqlClient;
 
 namespace CapaDatos_PELLEREN
 {
@@ -9,15 +10,17 @@ namespace CapaDatos_PELLEREN
 
         public void actualizarCadenaConexion(CapaEntidades_PELLEREN.ConexionMSSQL pConexionSQL)
         {
-            string sNuevaConex = "Server=" + pConexionSQL.Instancia + ";" +
-                                "DataBase=" + pConexionSQL.BaseDatos + ";" +
-                                "User Id=" + pConexionSQL.Usuario + ";" +
-                                "Password=" + pConexionSQL.Password;
+            // The builder quotes each value, so a ';' in one of them stays inside it.
+            SqlConnectionStringBuilder sNuevaConex = new SqlConnectionStringBuilder();
+            sNuevaConex.DataSource = pConexionSQL.Instancia ?? "";
+            sNuevaConex.InitialCatalog = pConexionSQL.BaseDatos ?? "";
+            sNuevaConex.UserID = pConexionSQL.Usuario ?? "";
+            sNuevaConex.Password = pConexionSQL.Password ?? "";
             try
             {
                 Configuration confManager = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
-                confManager.ConnectionStrings.ConnectionStrings["strSQL"].ConnectionString = sNuevaConex;
+                confManager.ConnectionStrings.ConnectionStrings["strSQL"].ConnectionString = sNuevaConex.ConnectionString;
 
                 confManager.Save(ConfigurationSaveMode.Modified);
             }

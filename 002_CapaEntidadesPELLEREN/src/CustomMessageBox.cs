@@ -18,7 +18,7 @@ namespace CapaEntidades_PELLEREN
         {
             // Configurar la ventana
             Text = "Seleccione una opcion para registrar el acceso:";
-            Size = new System.Drawing.Size(300, 150);
+            Size = new System.Drawing.Size(350, 150);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
 
@@ -49,7 +49,7 @@ namespace CapaEntidades_PELLEREN
             cancelButton = new Button();
             cancelButton.Text = "Cancelar";
             cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.Location = new System.Drawing.Point(150, 80);
+            cancelButton.Location = new System.Drawing.Point(250, 80);
             Controls.Add(cancelButton);
         }
 

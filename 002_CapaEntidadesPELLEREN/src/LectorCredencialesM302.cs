@@ -15,7 +15,7 @@ namespace CapaEntidades_PELLEREN
         public byte[] cmdAntiColision = new byte[3] { 0x02, 0x03, 0x5 };
         public byte[] cmdSeleccionarCred = new byte[3] { 0x02, 0x04, 0x06 };
         public byte[] cmdPararCred = new byte[3] { 0x02, 0x09, 0x0B };
-        public byte[] cmdBloquearOperacion = new byte[4] { 0x03, 0x06, 0x00, 0x9 };
+        public byte[] cmdBloquearOperacion = new byte[4] { 0x03, 0x08, 0x00, 0x0B };
 
 
         public byte[] rtaOkcmdPreguntaSiExisteModulo = new byte[3] { 0x02, 0x12, 0x14 };

@@ -35,8 +35,8 @@ namespace CapaLogica_PELLEREN
 				// Two-digit years later than the current year's last two digits map to the 1900s;
 				// all others map to the 2000s. In 2025, 26 becomes 1926 and 25 becomes 2025.
 				if(int.Parse(fecha.year.ToString()) > int.Parse(DateTime.Now.Year.ToString().Substring(2,2)))
-					return new DateTime(int.Parse("19" + fecha.year.ToString()), fecha.month, fecha.day, fecha.hour, fecha.minute, fecha.seconds);
-				return new DateTime(int.Parse("20" + fecha.year.ToString()), fecha.month, fecha.day, fecha.hour, fecha.minute, fecha.seconds);
+					return new DateTime(int.Parse("19" + fecha.year.ToString("00")), fecha.month, fecha.day, fecha.hour, fecha.minute, fecha.seconds);
+				return new DateTime(int.Parse("20" + fecha.year.ToString("00")), fecha.month, fecha.day, fecha.hour, fecha.minute, fecha.seconds);
 			}
 			// A zero year means no date and gives DateTime.MinValue, so a year-2000 value also
 			// reads as empty.

@@ -28,11 +28,11 @@ namespace CapaLogica_PELLEREN
 		[DllImport("libitkcom.dll", SetLastError = true)]
 		public static extern UInt32 itk_uninit();
 		[DllImport("libitkcom.dll", SetLastError = true)]
-		public static extern UInt32 itk_open(ref UInt32 error_code, UInt16 source_node, SByte packet_protocol, string conn_string, UInt32 timeout, UIntPtr callback_args, [Out, MarshalAs(UnmanagedType.FunctionPtr)] user_callback callback_user, [Out, MarshalAs(UnmanagedType.FunctionPtr)] input_callback callback_aux_input, [Out, MarshalAs(UnmanagedType.FunctionPtr)] conn_callback callback_conn);
+		public static extern UInt32 itk_open(ref UInt32 error_code, UInt16 source_node, SByte packet_protocol, string conn_string, UInt32 timeout, UIntPtr callback_args, [MarshalAs(UnmanagedType.FunctionPtr)] user_callback callback_user, [MarshalAs(UnmanagedType.FunctionPtr)] input_callback callback_aux_input, [MarshalAs(UnmanagedType.FunctionPtr)] conn_callback callback_conn);
 		[DllImport("libitkcom.dll", SetLastError = true)]
 		public static extern UInt32 itk_close(UInt32 h_link);
 		[DllImport("libitkcom.dll", SetLastError = true)]
-		public static extern UInt32 itk_listen(ref UInt32 error_code, UInt16 port, UInt32 timeout, UIntPtr callback_args,[Out, MarshalAs(UnmanagedType.FunctionPtr)] conn_callback callback_conn);
+		public static extern UInt32 itk_listen(ref UInt32 error_code, UInt16 port, UInt32 timeout, UIntPtr callback_args,[MarshalAs(UnmanagedType.FunctionPtr)] conn_callback callback_conn);
 		[DllImport("libitkcom.dll", SetLastError = true)]
 		public static extern UInt32 itk_accept(ref UInt32 h_link, ref UInt16 dest_node, ref UInt16 port, SByte packet_protocol, UInt16 source_node, UInt32 accept_timeout, UInt32 rcv_timeout);
 		[DllImport("libitkcom.dll", SetLastError = true)]

@@ -17,7 +17,7 @@ namespace CapaLogica_PELLEREN
             using (MemoryStream stream = new MemoryStream())
             {
                 serializer.WriteObject(stream, obj);
-                str = Encoding.Default.GetString(stream.ToArray());
+                str = Encoding.UTF8.GetString(stream.ToArray());
             }
             return str;
         }

@@ -22,12 +22,13 @@ namespace CapaLogica_PELLEREN
             try
             {
                 String credencial_tag1 = "";
-                // "X4" yields 4 to 8 hex digits. 6 or 7 digits are padded to 8. The loop then
+                // "X4" yields 4 to 8 hex digits. 5, 6 or 7 digits are padded to 8. The loop then
                 // emits digit pairs from the end, reversing byte order. Example: 305419896 =
                 // 0x12345678 becomes "78563412", and 4660 = 0x1234 becomes "3412".
                 String credencial_tag2 = pIdCredencial.ToString("X4");
                 
                 if (credencial_tag2.Length == 7) { credencial_tag2 = "0" + credencial_tag2; }
+                if (credencial_tag2.Length == 5) { credencial_tag2 = "0" + credencial_tag2; }
                 if (credencial_tag2.Length == 6) { credencial_tag2 = "00" + credencial_tag2; }
 
                 for (Int16 i = (Int16)(credencial_tag2.Length - 1); i >= 0; i -= 2)
@@ -133,6 +134,7 @@ namespace CapaLogica_PELLEREN
                 String credencial_tag2 = pIdCredencial.ToString("X4");
 
                 if (credencial_tag2.Length == 7) { credencial_tag2 = "0" + credencial_tag2; }
+                if (credencial_tag2.Length == 5) { credencial_tag2 = "0" + credencial_tag2; }
                 if (credencial_tag2.Length == 6) { credencial_tag2 = "00" + credencial_tag2; }
 
                 for (Int16 i = (Int16)(credencial_tag2.Length - 1); i >= 0; i -= 2)
@@ -160,6 +162,7 @@ namespace CapaLogica_PELLEREN
                 String credencial_tag2 = pIdCredencial.ToString("X4");
 
                 if (credencial_tag2.Length == 7) { credencial_tag2 = "0" + credencial_tag2; }
+                if (credencial_tag2.Length == 5) { credencial_tag2 = "0" + credencial_tag2; }
                 if (credencial_tag2.Length == 6) { credencial_tag2 = "00" + credencial_tag2; }
 
                 for (Int16 i = (Int16)(credencial_tag2.Length - 1); i >= 0; i -= 2)
@@ -256,9 +259,9 @@ namespace CapaLogica_PELLEREN
                 // Two-digit year pivot: a year above the current two-digit year is read as 19xx,
                 // otherwise as 20xx.
                 if (int.Parse(pFecha.year.ToString()) > int.Parse(DateTime.Now.Year.ToString().Substring(2, 2)))
-                    return new DateTime(int.Parse("19" + pFecha.year.ToString()), pFecha.month, pFecha.day, pFecha.hour, pFecha.minute, pFecha.seconds);
+                    return new DateTime(int.Parse("19" + pFecha.year.ToString("00")), pFecha.month, pFecha.day, pFecha.hour, pFecha.minute, pFecha.seconds);
                 else
-                    return new DateTime(int.Parse("20" + pFecha.year.ToString()), pFecha.month, pFecha.day, pFecha.hour, pFecha.minute, pFecha.seconds);
+                    return new DateTime(int.Parse("20" + pFecha.year.ToString("00")), pFecha.month, pFecha.day, pFecha.hour, pFecha.minute, pFecha.seconds);
             }
             else
                 return DateTime.MinValue;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using CapaEntidades_PELLEREN;
 
 namespace CapaLogica_PELLEREN
@@ -8,7 +9,7 @@ namespace CapaLogica_PELLEREN
         /// <summary>
         /// Splits on '"'. Only 8, 9, 15 or 17 fields are parsed; any other count returns an empty
         /// Visita. Backslashes are removed, and 'F'/'M' are stripped before the number is parsed.
-        /// Birth dates are parsed with the current culture.
+        /// Birth dates are read day first, as the card prints them (es-AR).
         /// </summary>
         public Visita DecodificarDNIVisita(String pDatoLeido)
         {
@@ -34,7 +35,7 @@ namespace CapaLogica_PELLEREN
                     objVisita.Doc_Nro = Convert.ToInt64(docNro);
 
                     objVisita.Sexo = sArray[8].Replace("\\", "");
-                    objVisita.Fecha_Nac = Convert.ToDateTime(sArray[7].Replace("\\", ""));
+                    objVisita.Fecha_Nac = Convert.ToDateTime(sArray[7].Replace("\\", ""), CultureInfo.GetCultureInfo("es-AR"));
                 }
                 else
                 {
@@ -47,7 +48,7 @@ namespace CapaLogica_PELLEREN
                     objVisita.Doc_Nro = Convert.ToInt64(docNro);
 
                     objVisita.Sexo = sArray[3].Replace("\\", "");
-                    objVisita.Fecha_Nac = Convert.ToDateTime(sArray[6].Replace("\\", ""));
+                    objVisita.Fecha_Nac = Convert.ToDateTime(sArray[6].Replace("\\", ""), CultureInfo.GetCultureInfo("es-AR"));
                 }
             }
 

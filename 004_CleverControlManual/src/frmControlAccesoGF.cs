@@ -11,7 +11,7 @@ namespace CleverControlManual
 {
     public partial class frmControlAccesoGF : Form
     {
-        private bool Flag_FormLimpio;
+        private bool Flag_FormLimpio = true;
         private CapaEntidades_PELLEREN.ConfiguracionesApp ObjConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
         private CapaLogica_PELLEREN.Clientes ObjLogicaClientes = new CapaLogica_PELLEREN.Clientes();
         private JallaNor ObjLogicaSCA = new JallaNor();
@@ -267,7 +267,9 @@ namespace CleverControlManual
                         byte[] imgBytes = Convert.FromBase64String(vFoto);
                         using (MemoryStream ms = new MemoryStream(imgBytes, 0, imgBytes.Length))
                         {
-                            Image image = Image.FromStream(ms, true);
+                            // The image is copied, since one read from a stream needs it open while shown.
+                            Image image;
+                            using (Image leida = Image.FromStream(ms, true)) image = new Bitmap(leida);
                             row.Cells[1].Value = image;
                         }
                     }

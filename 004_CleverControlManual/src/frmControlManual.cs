@@ -550,7 +550,8 @@ namespace CleverControlManual
 						case "M":
 
 							ThreadStart delegado;
-							delegado = new ThreadStart(() => limpiarForm());
+							// The form itself is cleared on the window's own thread.
+							delegado = new ThreadStart(() => this.BeginInvoke(new Action(limpiarForm)));
 							Thread HiloDelegado = new Thread(delegado);
 							HiloDelegado.Start();
 
@@ -655,9 +656,8 @@ namespace CleverControlManual
 				}
 
 				ApeNomCliente = ObjLogicaJallaNor.ObtenerApeNomClientePOST(ObjEntidadRtaJallaNor.Id_Cliente, ObjEntidadConfigApp);
-				// Every run of three spaces is removed, wherever it appears. Example: "   PEREZ"
-				// becomes "PEREZ".
-				lblApeNom.Text = ApeNomCliente.Replace("   ", ""); //Algunos nombres en la BD vienen con 1 o 2 espacios adelante, lo borramos, dejando el nombre sin blancos adelante
+				// Leading spaces are removed. Example: "  PEREZ" becomes "PEREZ".
+				lblApeNom.Text = ApeNomCliente.TrimStart(); //Algunos nombres en la BD vienen con 1 o 2 espacios adelante, lo borramos, dejando el nombre sin blancos adelante
 
 				DatosAdicionalesCliente = ObjLogicaJallaNor.ObtenerDatosAdicionalesPOST(ObjEntidadRtaJallaNor.Id_Cliente, ObjEntidadConfigApp);
 
@@ -695,7 +695,9 @@ namespace CleverControlManual
 						byte[] imgBytes = Convert.FromBase64String(FotoSocio);
 						using (var ms = new System.IO.MemoryStream(imgBytes, 0, imgBytes.Length))
 						{
-							Image image = Image.FromStream(ms, true);
+							// The image is copied, since one read from a stream needs it open while shown.
+							Image image;
+							using (Image leida = Image.FromStream(ms, true)) image = new Bitmap(leida);
 
 							picFoto.Visible = true;
 							picFoto.Image = image;
@@ -834,8 +836,8 @@ namespace CleverControlManual
 					}
 				}
 
-				// The history is capped at 7 rows. Rows are sorted by the "HH:mm:ss" text in
-				// descending order, so index 6 is the row with the earliest time text.
+				// The history is capped at 7 rows. Rows are sorted by time in descending order, so
+				// index 6 is the oldest row.
 				if (dgvHistorial.RowCount == 7)
 				{
 					dgvHistorial.Rows.RemoveAt(6);
@@ -903,7 +905,9 @@ namespace CleverControlManual
 					}
 				}
 
-				rowComentarios.Cells[0].Value = DateTime.Now.ToString("HH:mm:ss");
+				// The time is kept as a date, so the rows sort by it across midnight too.
+				rowComentarios.Cells[0].Value = DateTime.Now;
+				rowComentarios.Cells[0].Style.Format = "HH:mm:ss";
 				rowComentarios.Cells[1].Style.WrapMode = DataGridViewTriState.True;
 				rowComentarios.Cells[1].Value = ObjEntidadRtaJallaNor.Id_Cliente.ToString();
 				rowComentarios.Cells[2].Style.WrapMode = DataGridViewTriState.True;
@@ -958,7 +962,9 @@ namespace CleverControlManual
 						byte[] imgBytes = Convert.FromBase64String(FotoSocio);
 						using (var ms = new System.IO.MemoryStream(imgBytes, 0, imgBytes.Length))
 						{
-							Image image = Image.FromStream(ms, true);
+							// The image is copied, since one read from a stream needs it open while shown.
+							Image image;
+							using (Image leida = Image.FromStream(ms, true)) image = new Bitmap(leida);
 							rowComentarios.Cells[4].Value = image;
 						}
 					}

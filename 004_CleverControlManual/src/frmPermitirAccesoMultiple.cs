@@ -21,7 +21,7 @@ namespace CleverControlManual
         private int Id_Usuario_Sistema;
         private LectorDNI ObjLogicaLectorDNI = new LectorDNI();
         private bool FlagPermitePasoManualPorIngresoForzado = false;
-        bool Flag_FormLimpio;
+        bool Flag_FormLimpio = true;
         CapaEntidades_PELLEREN.ConfiguracionesApp ObjConfigApp = new CapaEntidades_PELLEREN.ConfiguracionesApp();
         int importado = 0;
         
@@ -117,17 +117,28 @@ namespace CleverControlManual
 
         private void btnAbrirCSV_Click(object sender, EventArgs e)
         {
-            leerArchivoCSV(txtRutaCSV.Text);
-            // Once an import runs, the button stays disabled. Nothing in this form turns it back
-            // on.
-            btnAbrirCSV.Enabled = false;
+            try
+            {
+                leerArchivoCSV(txtRutaCSV.Text);
+                // Once an import runs, the button stays disabled. Nothing in this form turns it
+                // back on.
+                btnAbrirCSV.Enabled = false;
+            }
+            catch (Exception ex)
+            {
+                // A missing file or a line that cannot be read stops the import: the lines
+                // before it stay listed, scanner reads are decoded again and the button stays on
+                // for another try.
+                importado = 0;
+                MessageBox.Show("ERROR: " + ex.Message);
+            }
         }
         
         public void leerArchivoCSV(string rutaArchivoCSV)
         {
             string path = rutaArchivoCSV;
 
-            // An empty path or a missing file throws here, and nothing in this method catches it.
+            // An empty path or a missing file throws here; btnAbrirCSV_Click shows it.
             System.IO.StreamReader sr = new System.IO.StreamReader(path);
             using (sr)
             {
@@ -140,8 +151,8 @@ namespace CleverControlManual
                 while ((line = sr.ReadLine()) != null)
                 {
                     i++;
-                    //si es la primera y tildó que tiene cabecera, no la importo.
-                    if (i == 1 & flagIgnorarCabecera)
+                    //si es la primera y tildó que tiene cabecera, no la importo. Una linea en blanco tampoco.
+                    if (i == 1 & flagIgnorarCabecera || line.Trim() == "")
                     {
                     }
                     else

@@ -400,6 +400,7 @@ namespace CleverControlManual
             this.Text = "Registrar Visita";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.frmRegistrarVisita_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmRegistrarVisita_FormClosed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRegistrarVisita_KeyDown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmRegistrarVisita_KeyPress);
             this.gbModoCarga.ResumeLayout(false);

@@ -205,7 +205,7 @@ namespace CleverControlManual
         {
             ObjEntidadVisita.Nombre = txtNombre.Text;
             ObjEntidadVisita.Apellido = txtApellido.Text;
-            ObjEntidadVisita.Doc_Nro = Convert.ToInt64(txtDoc_Nro.Text);
+            ObjEntidadVisita.Doc_Nro = Convert.ToInt64(txtDoc_Nro.Text.Replace(".", ""));
             ObjEntidadVisita.Fecha_Nac = dtpFechaNac.Value;
             if (rbSexoMasc.Checked)
             {
@@ -244,7 +244,7 @@ namespace CleverControlManual
 
             if (FlagTomarFotoVisita)
             {
-                if (picCam == null)
+                if (picCam.Image == null)
                 {
                     Flag = false;
                 }
@@ -546,12 +546,26 @@ namespace CleverControlManual
                 }
         }
 
+        /// <summary>
+        /// A camera still running is stopped with the window, so no frame reaches it once closed.
+        /// </summary>
+        private void frmRegistrarVisita_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            terminarFuenteDeVideoCamara();
+        }
+
         public void video_NuevoFrame(object sender, NewFrameEventArgs eventArgs)
         {
             // The frame bitmap belongs to the video source and is reused or disposed after this
-            // handler returns, so a clone is kept for display.
+            // handler returns, so a clone is kept for display. It is shown on the window's own
+            // thread, and the frame it replaces is released.
             Bitmap Imagen = (Bitmap)eventArgs.Frame.Clone();
-            picCam.Image = Imagen;
+            picCam.BeginInvoke(new Action(() =>
+            {
+                Image anterior = picCam.Image;
+                picCam.Image = Imagen;
+                if (anterior != null) anterior.Dispose();
+            }));
         }
 
         private void btnIniciarCamara_Click(object sender, EventArgs e)
@@ -574,7 +588,7 @@ namespace CleverControlManual
                             MaxResMax = (FuenteDeVideo.VideoCapabilities[i].FrameSize.Height * FuenteDeVideo.VideoCapabilities[i].FrameSize.Width);
                         }
 
-                        if (MaxResAct <= MaxResMax)
+                        if (MaxResAct >= MaxResMax)
                         {
                             MaxResMax = (FuenteDeVideo.VideoCapabilities[i].FrameSize.Height * FuenteDeVideo.VideoCapabilities[i].FrameSize.Width);
                             Id_MaximaResolucion = i;

@@ -150,10 +150,6 @@ namespace CleverLectorCredencialesSerialIntelektron
         {
             Puerto_Serial objLogicaSerial = new Puerto_Serial();        // Objeto que contiene los métodos con la lógica del objeto puerto serial
 
-            // Reset on every event, so the value the timer sees is whatever the most recent chunk
-            // produced.
-            Credencial_Nro = "";
-
             #region cuerpo del evento recibidos de datos
             if (PuertoSerial.IsOpen)       // Si el puerto está abierto.
             {
@@ -186,15 +182,17 @@ namespace CleverLectorCredencialesSerialIntelektron
 
                 ls_Cadena_ASCII = objLogicaSerial.ConvertirCadenaHexaACadenaAscii(ls_Cadena_HEXA);
 
-                // Only "\r\n" pairs are removed; a lone "\r" or "\n" stays and counts toward the
-                // length.
-                ls_Cadena_ASCII = ls_Cadena_ASCII.Replace("\r\n", string.Empty);
+                // Every "\r" and "\n" is removed, also when the line end comes in a chunk of its own.
+                ls_Cadena_ASCII = ls_Cadena_ASCII.Replace("\r", string.Empty).Replace("\n", string.Empty);
 
                 // For example, "12345678\r\n" becomes "12345678". Longer input is cut to its first
                 // 8 characters, and shorter input fails the check below.
                 if (ls_Cadena_ASCII.Length > 8) ls_Cadena_ASCII = ls_Cadena_ASCII.Substring(0, 8);
 
                 #endregion
+
+                // A chunk that held only the line end leaves the last read as it is for the timer.
+                if (ls_Cadena_ASCII == "") return;
 
                 Credencial_Nro = ls_Cadena_ASCII;
 
