@@ -54,6 +54,9 @@ namespace CleverControlManual.Tests
                 }
                 finally
                 {
+                    // The poll's timer outlives the form; left running it would poll a closed port
+                    // in a later test's dialog.
+                    Privado.Campo<System.Windows.Forms.Timer>(frm, "TimerM302").Dispose();
                     puerto.Close();
                     File.Delete(Tarjeta);
                 }
@@ -116,6 +119,9 @@ namespace CleverControlManual.Tests
                 }
                 finally
                 {
+                    // The poll's timer outlives the form; left running it would poll a closed port
+                    // in a later test's dialog.
+                    Privado.Campo<System.Windows.Forms.Timer>(frm, "TimerM302").Dispose();
                     puerto.Close();
                     File.Delete(Tarjeta);
                 }

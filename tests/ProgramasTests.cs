@@ -60,7 +60,10 @@ namespace CleverControlManual.Tests
         [Fact]
         public void Lector_LaTarjetaLeidaEnTrozosPorElPuerto_QuedaParaElEscritorio()
         {
-            // The reader's port is one end of a pty pair; the card is written on the other.
+            // The reader's port is one end of a pty pair; the card is written on the other. A
+            // killed socat leaves its links behind, and the new one would replace them only later.
+            File.Delete("/tmp/clever-prueba-lector");
+            File.Delete("/tmp/clever-prueba-tarjeta");
             Process socat = Process.Start("socat", "pty,raw,echo=0,link=/tmp/clever-prueba-lector pty,raw,echo=0,link=/tmp/clever-prueba-tarjeta");
             try
             {
