@@ -8,17 +8,16 @@ using System.Text;
 
 namespace CapaDatos_PELLEREN
 {
-    public class Clientes_Tipos
+    public class Clientes_Links
     {
-        public List<CapaEntidades_PELLEREN.Clientes_Tipos> ObtenerListaCategoriasSeleccionablesPOST(int pId_Usuario, ConfiguracionesApp pObjConfigApp)
+        public string Generar_Token_Acceso(int pId_Cliente, ConfiguracionesApp pObjConfigApp)
         {
+            string _url_vigente = "";
             string servidorPOST = pObjConfigApp.ServidorPOST;
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
-            List<CapaEntidades_PELLEREN.Clientes_Tipos> categorias = new List<CapaEntidades_PELLEREN.Clientes_Tipos>();
-
-            #region TRAE LISTA DE CATEGORIAS - POST
+            #region GENERA TOKEN DE ACCESO - POST
 
             WebClient webClient = new WebClient();
 
@@ -28,10 +27,10 @@ namespace CapaDatos_PELLEREN
             string vRta = "";
             string vRta2 = "";
 
-            parameters["token"] = uriProduccion;
-            parameters["getClientesTiposElegir"] = "1";
+            parameters["token"] = tokenAPI;
+            parameters["client_acs_qr_generate"] = "1";
             parameters["db"] = baseDatos;
-            parameters["data"] = "{\"pId_Usuario\":\"" + pId_Usuario.ToString() + "\"}";
+            parameters["data"] = "{\"id_cliente\":\"" + pId_Cliente.ToString() + "\"}";
 
             try
             {
@@ -60,48 +59,38 @@ namespace CapaDatos_PELLEREN
                         vRta2 = System.Text.Encoding.UTF8.GetString(responseArray);
                         vRta2 = vRta2.Trim();
                         vRta2 = vRta2.Remove(0, 8);
-                        vRta2 = vRta2.Split(new[] { ']' })[0];
-                        vRta2 += "]";
-
+                        vRta2 = "[" + vRta2 + "]";
+                        vRta2 = vRta2.Replace(",\"status\":200,\"message\":\"\"}", "");
                         /* EJEMPLO SUCCESS
 						[
 							{
-								"data":{
-									"Id_Tipo_Cli":"2",
-									"Descripcion":"VISITANTES"
-								}
+								"url":""
 							}
-						}
 						]
 						*/
 
                         //ARMA OBJETO DESDE JSON
-                        var jobjTags = new[] { new { Id_Tipo_Cli = 0, Descripcion = "" } };
+                        var jobjTag = new[] { new { CTRL = "", url = "", status = 0, message = "", data = "" } };
 
-                        jobjTags = JsonConvert.DeserializeAnonymousType(vRta2, jobjTags);
+                        jobjTag = JsonConvert.DeserializeAnonymousType(vRta2, jobjTag);
 
-                        foreach (var d in jobjTags)
+                        foreach (var d in jobjTag)
                         {
-                            CapaEntidades_PELLEREN.Clientes_Tipos c = new CapaEntidades_PELLEREN.Clientes_Tipos();
-
-                            c.Id_Tipo_Cli = Convert.ToInt32(d.Id_Tipo_Cli);
-                            c.Descripcion = d.Descripcion;
-
-                            categorias.Add(c);
+                            _url_vigente = d.url;
                         }
                     }
                     else
-                        throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Tipos. Metodo: ObtenerListaCategoriasSeleccionablesPOST. Excepción Rta POST. Detalle: Status: " + dx.status + " - Mensaje: " + dx.message);
+                        throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Tipos. Metodo: Generar_Token_Acceso. Excepción Rta POST. Detalle: Status: " + dx.status + " - Mensaje: " + dx.message);
                 }
             }
             catch (Exception ex)
             {
-                throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Tipos. Metodo: ObtenerListaCategoriasSeleccionablesPOST. Excepción General. Detalle: " + ex.Message);
+                throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Tipos. Metodo: Generar_Token_Acceso. Excepción General. Detalle: " + ex.Message);
             }
 
             #endregion
 
-            return categorias;
+            return _url_vigente;
         }
     }
 }

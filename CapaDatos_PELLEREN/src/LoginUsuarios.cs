@@ -16,7 +16,7 @@ namespace CapaDatos_PELLEREN
 
             string servidorPOST = pObjConfigApp.ServidorPOST;
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
             #region TRAE LOGIN USUARIO - POST
 
@@ -28,7 +28,7 @@ namespace CapaDatos_PELLEREN
             string vRta = "";
             string vRta2 = "";
 
-            parameters["token"] = uriProduccion;
+            parameters["token"] = tokenAPI;
             parameters["logon"] = "1";
             parameters["db"] = baseDatos;
             parameters["data"] = JsonConvert.SerializeObject(new { pUsuario = pUsuario ?? "", pPassword = pPassword ?? "" });
@@ -108,7 +108,7 @@ namespace CapaDatos_PELLEREN
         {
             string servidorPOST = pObjConfigApp.ServidorPOST;
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
             int idPermisoExitosoExitoso = 0;
 
@@ -122,7 +122,7 @@ namespace CapaDatos_PELLEREN
             string vRta = "";
             string vRta2 = "";
 
-            parameters["token"] = uriProduccion;
+            parameters["token"] = tokenAPI;
             parameters["CF_Seg_User_Validar"] = "1";
             parameters["db"] = baseDatos;
 

@@ -8,33 +8,35 @@ using System.Text;
 
 namespace CapaDatos_PELLEREN
 {
-    public class Clientes_Links
+    public class Clientes_Fotos
     {
-        public string Generar_Token_Acceso(int pId_Cliente, ConfiguracionesApp pObjConfigApp)
+        public string ObtenerFotoClientePOST(int pId_cliente, ConfiguracionesApp pObjConfigApp)
         {
-            string _url_vigente = "";
             string servidorPOST = pObjConfigApp.ServidorPOST;
+            Uri _uri = new Uri(servidorPOST);
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
-            #region GENERA TOKEN DE ACCESO - POST
+            string strFoto = "";
+
+            #region FOTO POST
 
             WebClient webClient = new WebClient();
 
             NameValueCollection parameters = new NameValueCollection();
-            byte[] responseArray = new byte[5000];
+            byte[] responseArray = new byte[50000];
 
             string vRta = "";
             string vRta2 = "";
 
-            parameters["token"] = uriProduccion;
-            parameters["client_acs_qr_generate"] = "1";
+            parameters["token"] = tokenAPI;
+            parameters["client_photo"] = "1";
             parameters["db"] = baseDatos;
-            parameters["data"] = "{\"id_cliente\":\"" + pId_Cliente.ToString() + "\"}";
+            parameters["data"] = "{\"id_cliente\":\"" + pId_cliente.ToString() + "\"}";
 
             try
             {
-                responseArray = webClient.UploadValues(servidorPOST, "POST", parameters);
+                responseArray = webClient.UploadValues(_uri, "POST", parameters);
                 vRta = System.Text.Encoding.UTF8.GetString(responseArray);
                 vRta = vRta.Trim();
                 vRta = "[" + vRta + "]";
@@ -64,33 +66,49 @@ namespace CapaDatos_PELLEREN
                         /* EJEMPLO SUCCESS
 						[
 							{
-								"url":""
+								"foto":"",
 							}
 						]
 						*/
 
                         //ARMA OBJETO DESDE JSON
-                        var jobjTag = new[] { new { CTRL = "", url = "", status = 0, message = "", data = "" } };
+                        var jobjFoto = new[] { new { foto = "" } };
 
-                        jobjTag = JsonConvert.DeserializeAnonymousType(vRta2, jobjTag);
+                        jobjFoto = JsonConvert.DeserializeAnonymousType(vRta2, jobjFoto);
 
-                        foreach (var d in jobjTag)
+                        foreach (var d in jobjFoto)
                         {
-                            _url_vigente = d.url;
+                            strFoto = d.foto.ToString();
+                            strFoto = strFoto.Replace("data:;base64,", "");
                         }
                     }
                     else
-                        throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Tipos. Metodo: Generar_Token_Acceso. Excepción Rta POST. Detalle: Status: " + dx.status + " - Mensaje: " + dx.message);
+                        throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Fotos. Metodo: ObtenerFotoClientePOST. Excepción Rta POST. Detalle: Status: " + dx.status + " - Mensaje: " + dx.message);
                 }
+
+
             }
             catch (Exception ex)
             {
-                throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Tipos. Metodo: Generar_Token_Acceso. Excepción General. Detalle: " + ex.Message);
+                throw new Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes_Fotos. Metodo: ObtenerFotoClientePOST. Excepción General. Detalle: " + ex.Message);
             }
 
-            #endregion
+            #endregion FOTO POST
 
-            return _url_vigente;
+            return strFoto;
         }
+
+        private static void CreateStation_UploadDataCompleted(object sender, UploadDataCompletedEventArgs e)
+        {
+            byte[] responseArray = new byte[50000];
+
+            string vRta = "";
+
+            responseArray = e.Result;
+            vRta = System.Text.Encoding.UTF8.GetString(responseArray);
+            vRta = vRta.Trim();
+            vRta = "[" + vRta + "]";
+        }
+
     }
 }

@@ -33,8 +33,6 @@ namespace CapaDatos_PELLEREN
         #region Rotacion de Templates
         public byte[] RotarTemplate(byte[] pTemplate, int pTamTemplate)
         {
-            object _pTemplate = pTemplate.Clone();
-
             UFMatcher lector = new UFMatcher();
 
             // D1 --> Rotacion

@@ -70,7 +70,7 @@ namespace CapaDatos_PELLEREN
 
             string servidorPOST = pObjConfigApp.ServidorPOST;
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
             #region PARAMETROS POST
 
@@ -96,7 +96,7 @@ namespace CapaDatos_PELLEREN
             query += "ISNULL(Credencial_Nro_Intelek, '0') <> '0' ";
             query += "AND Id_Acceso IN (" + pObjConfigApp.NroAccesoListaBlanca.ToString() + ")";
 
-            parameters["token"] = uriProduccion;
+            parameters["token"] = tokenAPI;
             parameters["sql_query"] = "1";
             parameters["db"] = baseDatos;
             parameters["data"] = "{\"query\":\"" + query + "\"}";
@@ -172,11 +172,10 @@ namespace CapaDatos_PELLEREN
         public List<CapaEntidades_PELLEREN.ListasBlancas> TraerListasBlancasPOST(ConfiguracionesApp pObjConfigApp, string pId_Accesos)
         {
             List<CapaEntidades_PELLEREN.ListasBlancas> ret = new List<CapaEntidades_PELLEREN.ListasBlancas>();
-            Clientes_HD c_HD = new Clientes_HD();
 
             string servidorPOST = pObjConfigApp.ServidorPOST;
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
             #region PARAMETROS POST
 
@@ -202,7 +201,7 @@ namespace CapaDatos_PELLEREN
             query += "ISNULL(Credencial_Nro_Intelek, '0') <> '0' ";
             query += "AND Id_Acceso IN (" + new string((pId_Accesos ?? "").Where(c => char.IsDigit(c) || c == ',' || c == ' ').ToArray()) + ")";
 
-            parameters["token"] = uriProduccion;
+            parameters["token"] = tokenAPI;
             parameters["sql_query"] = "1";
             parameters["db"] = baseDatos;
             parameters["data"] = "{\"query\":\"" + query + "\"}";

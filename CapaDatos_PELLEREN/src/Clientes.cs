@@ -54,10 +54,10 @@ namespace CapaDatos_PELLEREN
         /// </summary>
         public String DescargarFotoDesdeFTP(String pRutaArchFotoEnServidor, CapaEntidades_PELLEREN.ConfiguracionesApp pObjEntidadConfigApp, String pUsuarioFTP, String pPasswordFTP)
         {
-            String pRta_ControlFaceID_Foto = "";
+            String vRutaFotoLocal = "";
 
-            String pLoginFromServiceFile_Cliente_Credencial_Nro = Path.GetFileName(pRutaArchFotoEnServidor).Replace(" ", "");
-            String vLinkImg = pObjEntidadConfigApp.ServidorLB + "fotos/" + pLoginFromServiceFile_Cliente_Credencial_Nro;
+            String vArchFoto = Path.GetFileName(pRutaArchFotoEnServidor).Replace(" ", "");
+            String vLinkImg = pObjEntidadConfigApp.ServidorLB + "fotos/" + vArchFoto;
 
             try
             {
@@ -75,14 +75,13 @@ namespace CapaDatos_PELLEREN
                 // The path is set only after the FTP response arrives. A WebException raised
                 // before this point returns an empty string, and one raised later returns the path
                 // to a possibly partial file.
-                pRta_ControlFaceID_Foto = pObjEntidadConfigApp.RutaLocalListaBlanca + "fotoactual.jpg";
+                vRutaFotoLocal = pObjEntidadConfigApp.RutaLocalListaBlanca + "fotoactual.jpg";
 
-                using (FileStream writer = new FileStream(pRta_ControlFaceID_Foto, FileMode.Create))
+                using (FileStream writer = new FileStream(vRutaFotoLocal, FileMode.Create))
                 {
-                    long length = response.ContentLength;
                     int bufferSize = 2048;
                     int readCount;
-                    byte[] buffer = new byte[2048];
+                    byte[] buffer = new byte[bufferSize];
 
                     // Copies in 2048-byte blocks until Read returns 0, which marks the end of the
                     // stream.
@@ -102,13 +101,13 @@ namespace CapaDatos_PELLEREN
             }
             catch (WebException)
             {
-                return pRta_ControlFaceID_Foto;
+                return vRutaFotoLocal;
             }
             catch (System.Exception Ex)
             {
                 throw new System.Exception("Capa: CapaDatos_PELLEREN. Clase: Clientes. Metodo: DescargarFotoDesdeFTP. Excepción General. Detalle: " + Ex.Message);
             }
-            return pRta_ControlFaceID_Foto;
+            return vRutaFotoLocal;
         }
 
 
@@ -195,7 +194,6 @@ namespace CapaDatos_PELLEREN
         /// </summary>
         public List<CapaEntidades_PELLEREN.Clientes> BuscarClientes(String pRazon_Social, String pId_Cliente_Externo, Int64 pDoc_Nro, CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp)
         {
-            String strConnIP = pObjConfigApp.ServidorIP;
             String servidor_POST = pObjConfigApp.ServidorPOST;
             String baseDatos = pObjConfigApp.BaseDatos;
             String TockenAPI = pObjConfigApp.TokenAPI;
@@ -481,7 +479,6 @@ namespace CapaDatos_PELLEREN
         /// </summary>
         public List<CapaEntidades_PELLEREN.Clientes> BuscarGrupoFamiliar(Int32 pId_Cliente, CapaEntidades_PELLEREN.ConfiguracionesApp pObjConfigApp)
         {
-            String strConnIP = pObjConfigApp.ServidorIP;
             String servidor_POST = pObjConfigApp.ServidorPOST;
             String baseDatos = pObjConfigApp.BaseDatos;
             String TockenAPI = pObjConfigApp.TokenAPI;

@@ -15,7 +15,7 @@ namespace CapaDatos_PELLEREN
             string ret = "";
             string servidorPOST = pObjConfigApp.ServidorPOST;
             string baseDatos = pObjConfigApp.BaseDatos;
-            string uriProduccion = pObjConfigApp.TokenAPI;
+            string tokenAPI = pObjConfigApp.TokenAPI;
 
             #region PARAMETROS POST
 
@@ -26,7 +26,7 @@ namespace CapaDatos_PELLEREN
             string vRta = "";
             string vRta2 = "";
 
-            parameters["token"] = uriProduccion;
+            parameters["token"] = tokenAPI;
             parameters["sql_query"] = "1";
             parameters["db"] = baseDatos;
             string _query = "SELECT LTRIM(RTRIM(CONVERT(VARCHAR(1000), Encabezado_Rpt))) AS encabezado_Rpt " +
