@@ -38,11 +38,11 @@ namespace CapaLogica_PELLEREN
 
         public string DescargarFotoDesdeFTP(string pArchFoto, CapaEntidades_PELLEREN.ConfiguracionesApp pObjEntidadConfigApp, string pUsuarioFTP, string pPasswordFTP)
         {
-            string s_Bytes_Foto = "";
+            string s_RutaFoto = "";
 
             try
             {
-                s_Bytes_Foto = ObjDatosClientes.DescargarFotoDesdeFTP(pArchFoto, pObjEntidadConfigApp, pUsuarioFTP, pPasswordFTP);
+                s_RutaFoto = ObjDatosClientes.DescargarFotoDesdeFTP(pArchFoto, pObjEntidadConfigApp, pUsuarioFTP, pPasswordFTP);
             }
             catch (WebException ex)
             {
@@ -53,7 +53,7 @@ namespace CapaLogica_PELLEREN
                 throw new System.Exception("Capa: CapaLogica_PELLEREN. Clase: Clientes. Metodo: DescargarFotoDesdeFTP. Excepción General. Detalle: " + ex.Message);
             }
 
-            return s_Bytes_Foto;
+            return s_RutaFoto;
         }
 
         /// <summary>

@@ -28,13 +28,13 @@ namespace CapaLogica_PELLEREN
         /// </summary>
         public static T From<T>(string json)
         {
-            T local = Activator.CreateInstance<T>();
+            T obj = Activator.CreateInstance<T>();
             using (MemoryStream stream = new MemoryStream(Encoding.Unicode.GetBytes(json)))
             {
-                DataContractJsonSerializer serializer = new DataContractJsonSerializer(local.GetType());
-                local = (T)serializer.ReadObject(stream);
+                DataContractJsonSerializer serializer = new DataContractJsonSerializer(obj.GetType());
+                obj = (T)serializer.ReadObject(stream);
             }
-            return local;
+            return obj;
         }
     }
 }

@@ -33,7 +33,7 @@ namespace CapaLogica_PELLEREN
 
                 for (Int16 i = (Int16)(credencial_tag2.Length - 1); i >= 0; i -= 2)
                 {
-                    credencial_tag1 += credencial_tag2[(Int16)(i - 1)].ToString() + credencial_tag2[i].ToString();
+                    credencial_tag1 += credencial_tag2[i - 1].ToString() + credencial_tag2[i].ToString();
                 }
 
                 return credencial_tag1;
@@ -139,7 +139,7 @@ namespace CapaLogica_PELLEREN
 
                 for (Int16 i = (Int16)(credencial_tag2.Length - 1); i >= 0; i -= 2)
                 {
-                    credencial_tag1 += credencial_tag2[(Int16)(i - 1)].ToString() + credencial_tag2[i].ToString();
+                    credencial_tag1 += credencial_tag2[i - 1].ToString() + credencial_tag2[i].ToString();
                 }
 
                 return credencial_tag1;
@@ -167,7 +167,7 @@ namespace CapaLogica_PELLEREN
 
                 for (Int16 i = (Int16)(credencial_tag2.Length - 1); i >= 0; i -= 2)
                 {
-                    credencial_tag1 += credencial_tag2[(Int16)(i - 1)].ToString() + credencial_tag2[i].ToString();
+                    credencial_tag1 += credencial_tag2[i - 1].ToString() + credencial_tag2[i].ToString();
                 }
 
                 return credencial_tag1;
