@@ -10,6 +10,6 @@ gcc -shared -fPIC -o /tmp/clever_pty_ioctl.so pty_ioctl.c -ldl
 pkill -f "socat.*clever-lector" 2>/dev/null || true
 socat pty,raw,echo=0,link=/tmp/clever-lector pty,raw,echo=0,link=/tmp/clever-lector-tarjeta &
 sleep 1
-cp "$raiz"/005_CleverLectorCredencialesSerialIn/bin/Debug/net48/CleverLectorCredencialesSerialIntelektron.exe* "$raiz"/004_CleverControlManual/bin/Debug/net48/
-cd "$raiz"/004_CleverControlManual/bin/Debug/net48
+cp "$raiz"/005_CleverLectorCredencialesSerialIn/bin/Debug/net48/CleverLectorCredencialesSerialIntelektron.exe* "$raiz"/CleverControlManual/bin/Debug/net48/
+cd "$raiz"/CleverControlManual/bin/Debug/net48
 LD_PRELOAD=/tmp/clever_pty_ioctl.so exec mono "$raiz"/stubs/serie/bin/Debug/net48/HostSerie.exe CleverLectorCredencialesSerialIntelektron.exe

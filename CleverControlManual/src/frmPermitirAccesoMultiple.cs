@@ -136,10 +136,8 @@ namespace CleverControlManual
         
         public void leerArchivoCSV(string rutaArchivoCSV)
         {
-            string path = rutaArchivoCSV;
-
             // An empty path or a missing file throws here; btnAbrirCSV_Click shows it.
-            System.IO.StreamReader sr = new System.IO.StreamReader(path);
+            System.IO.StreamReader sr = new System.IO.StreamReader(rutaArchivoCSV);
             using (sr)
             {
                 //recorro cada registro.
@@ -308,7 +306,7 @@ namespace CleverControlManual
                         }
                         // Visits are posted one by one. The list is not emptied afterwards, so a
                         // second confirmation posts the same visits again.
-                        int ObjAcceso = this.ObjLogicaJallaNor.RegistrarVisitaPOST(objEntVisita, ObjConfigApp);
+                        this.ObjLogicaJallaNor.RegistrarVisitaPOST(objEntVisita, ObjConfigApp);
                     }
                     MessageBox.Show("Finalizó de ingresar a todos las personas. Ya puede cerrar esta ventana.");
                 }

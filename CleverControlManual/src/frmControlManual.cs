@@ -588,7 +588,7 @@ namespace CleverControlManual
 
 				//Variables para guardar las columnas de la tabla del dgvHistorial
 				DataGridViewRow rowComentarios;
-				string RazonSocialCliente;
+				string ObservacionHistorial;
 
 				switch (ObjEntidadConfigApp.MolineteLectorCredTipo)
 				{
@@ -843,7 +843,7 @@ namespace CleverControlManual
 					dgvHistorial.Rows.RemoveAt(6);
 				}
 
-				RazonSocialCliente = "";
+				ObservacionHistorial = "";
 				rowComentarios = new DataGridViewRow();
 				rowComentarios.CreateCells(dgvHistorial);
 				rowComentarios.Height = 80;
@@ -915,7 +915,7 @@ namespace CleverControlManual
 
 				// The "Habilitado. " prefix is stripped for the history comment. Example:
 				// "Habilitado. Cuota al dia" becomes "Cuota al dia".
-				RazonSocialCliente = ObjEntidadRtaJallaNor.Mensaje.Replace("Habilitado. ", "");
+				ObservacionHistorial = ObjEntidadRtaJallaNor.Mensaje.Replace("Habilitado. ", "");
 
 				rowComentarios.Cells[3].Style.WrapMode = DataGridViewTriState.True;
 
@@ -940,17 +940,17 @@ namespace CleverControlManual
 					{
 						if (ObjEntidadConfigApp.FlagGrabarCredencialVisita)
 						{
-							rowComentarios.Cells[3].Value = "SE HABILITÓ CREDENCIAL DE VISITA. Motivo Rechazo original: " + RazonSocialCliente;
+							rowComentarios.Cells[3].Value = "SE HABILITÓ CREDENCIAL DE VISITA. Motivo Rechazo original: " + ObservacionHistorial;
 						}
 						else
 						{
-							rowComentarios.Cells[3].Value = "SE PERMITIÓ ACCESO MANUAL. Motivo Rechazo original: " + RazonSocialCliente;
+							rowComentarios.Cells[3].Value = "SE PERMITIÓ ACCESO MANUAL. Motivo Rechazo original: " + ObservacionHistorial;
 						}
 					}
 				}
 				else
 				{
-					rowComentarios.Cells[3].Value = RazonSocialCliente;
+					rowComentarios.Cells[3].Value = ObservacionHistorial;
 				}
 
 				if (ObjEntidadRtaJallaNor.Foto != "")

@@ -631,7 +631,7 @@ namespace CleverControlManual
                 picCam.Image.Save(FotoMemoryStream, ImageFormat.Jpeg);
                 Byte[] bytes = new Byte[FotoMemoryStream.Length];
                 FotoMemoryStream.Position = 0;
-                FotoMemoryStream.Read(bytes, 0, (int)bytes.Length);
+                FotoMemoryStream.Read(bytes, 0, bytes.Length);
 
                 // Each JPEG byte becomes two hex digits, so the text is twice the byte count;
                 // bytes 0A 1B give "0A-1B" and then "0A1B".
